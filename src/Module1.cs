@@ -14,34 +14,35 @@ using b;
 
 internal unsafe partial class Module1
 {
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("qsr", EntryPoint = "StringAssign", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern j* StringAssign(j* p0, j* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("qsr", EntryPoint = "StringDestroy", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern void StringDestroy(j* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("qsr", EntryPoint = "StringAssign", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern j* StringAssign(j* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "new", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern void* @new(uint p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "__CxxQueryExceptionSize", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern int __CxxQueryExceptionSize();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "__CxxDetectRethrow", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern int __CxxDetectRethrow(void* p0);
 
+    [DllImport("qsr", EntryPoint = "QSSYS_AllocBasic", CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     unsafe public static extern void* QSSYS_AllocBasic(uint p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("qsr", EntryPoint = "_CxxThrowException", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
@@ -51,218 +52,228 @@ internal unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     unsafe public static extern void ConvertQSSystemTimeToQSTime(s_QS_SystemTime* p0, s_QS_Time* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "__CxxUnregisterExceptionObject", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "delete", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern void delete(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "strcpy_s", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern int strcpy_s(sbyte* p0, uint p1, sbyte* p2);
 
+    [DllImport("qsr", EntryPoint = "QSSYS_FreeBasic", CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     unsafe public static extern void QSSYS_FreeBasic(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "__CxxExceptionFilter", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "DeleteArray", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern void DeleteArray(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "memset", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern void* memset(void* p0, int p1, uint p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "_invalid_parameter_noinfo", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern void _invalid_parameter_noinfo();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "__CxxRegisterExceptionObject", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern int __CxxRegisterExceptionObject(void* p0, void* p1);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     unsafe public static extern void ConvertQSTimeToQSSystemTime(s_QS_Time* p0, s_QS_SystemTime* p1);
 
+    [DllImport("qsr", EntryPoint = "QS_TimeToMillisecs", CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     unsafe public static extern ulong QS_TimeToMillisecs(s_QS_Time* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("qsr", EntryPoint = "ExceptionConstruct", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern exception* ExceptionConstruct(exception* p0, exception* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("qsr", EntryPoint = "ExceptionConstruct", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern exception* ExceptionConstruct(exception* p0, sbyte** p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("qsr", EntryPoint = "ExceptionConstruct", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern exception* ExceptionConstruct(exception* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("qsr", EntryPoint = "ExceptionDestroy", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern void ExceptionDestroy(exception* p0);
 
+    [DllImport("qsr", EntryPoint = "ConvertQSTimeToTimeT", CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     unsafe public static extern long ConvertQSTimeToTimeT(s_QS_Time* p0);
 
+    [DllImport("qsr", EntryPoint = "MillisecsToQS_Time", CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     unsafe public static extern void MillisecsToQS_Time(ulong p0, s_QS_Time* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "memcpy", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern void* memcpy(void* p0, void* p1, uint p2);
 
+    [DllImport("qsr", EntryPoint = "OutputDebugMessageFunc", CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     unsafe public static extern void OutputDebugMessageFunc(sbyte* p0, int p1, sbyte* p2, uint p3, sbyte* p4, s_DebugStream* p5, uint p6, void* p7, sbyte* p8);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     unsafe public static extern void* _getFiberPtrId();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "_amsg_exit", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern void _amsg_exit(int p0);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     unsafe public static extern void __security_init_cookie();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("qsr", EntryPoint = "Sleep", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern void Sleep(uint p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "ThrowModuleLoadException", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void ThrowModuleLoadException(string p0, Exception p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "ThrowModuleLoadException", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void ThrowModuleLoadException(string p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "ModuleLoadFailed", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void ModuleLoadFailed();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "ThrowNestedModuleLoadException", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void ThrowNestedModuleLoadException(Exception p0, Exception p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "RegisterModuleUninitializer", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void RegisterModuleUninitializer(System.EventHandler p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "_cexit", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void _cexit();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "terminate", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void terminate();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "__FrameUnwindFilter", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "_encode_pointer", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern void* _encode_pointer(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "_decode_pointer", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern void* _decode_pointer(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "_encoded_null", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern void* _encoded_null();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("qsr", EntryPoint = "LocalFileTimeToFileTime", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern int LocalFileTimeToFileTime(_FILETIME* p0, _FILETIME* p1);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     unsafe public static extern void QSR_GetViconnetFullPath(sbyte* p0, e_QS_PathType p1, sbyte* p2, sbyte* p3, uint p4);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("qsr", EntryPoint = "CloseHandle", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern int CloseHandle(void* p0);
 
+    [DllImport("qsr", EntryPoint = "TerminateDebugEntity", CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     unsafe public static extern void TerminateDebugEntity(s_DebugEntity* p0);
 
+    [DllImport("qsr", EntryPoint = "TerminateDebugStream", CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     unsafe public static extern void TerminateDebugStream(s_DebugStream** p0);
 
+    [DllImport("qsr", EntryPoint = "InitializeDebugStream", CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     unsafe public static extern e_QSR_RESULT InitializeDebugStream(s_DebugStream** p0, sbyte* p1, sbyte* p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "_purecall", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int _purecall();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("qsr", EntryPoint = "CreateEventA", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern void* CreateEventA(_SECURITY_ATTRIBUTES* p0, int p1, int p2, sbyte* p3);
 
+    [DllImport("qsr", EntryPoint = "InitializeDebugEntity", CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     unsafe public static extern void InitializeDebugEntity(s_DebugStream* p0, s_DebugEntity* p1, uint p2, void* p3, sbyte* p4);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     unsafe public static extern e_QSR_RESULT GetLocalQS_Time(s_QS_Time* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("qsr", EntryPoint = "SetEvent", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern int SetEvent(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("qsr", EntryPoint = "WaitForSingleObject", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern uint WaitForSingleObject(void* p0, uint p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("qsr", EntryPoint = "ExceptionWhat", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern sbyte* ExceptionWhat(exception* p0);
 
+    [DllImport("qsr", EntryPoint = "QSR_GetTickCount", CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     unsafe public static extern ulong QSR_GetTickCount();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "strcat_s", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern int strcat_s(sbyte* p0, uint p1, sbyte* p2);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     unsafe public static extern void* QSSYS_NewBasic(void* p0, uint p1, int p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("qsr", EntryPoint = "WaitForMultipleObjects", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern uint WaitForMultipleObjects(uint p0, void** p1, int p2, uint p3);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("qsr", EntryPoint = "GetLastError", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern uint GetLastError();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "strcmp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern int strcmp(sbyte* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "vsprintf_s", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern int vsprintf_s(sbyte* p0, uint p1, sbyte* p2, sbyte* p3);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     unsafe public static extern void QSSYS_DeleteBasic(void* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("qsr", EntryPoint = "GetTickCount", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern uint GetTickCount();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "__RTDynamicCast", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern void* __RTDynamicCast(void* p0, int p1, void* p2, void* p3, int p4);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("qsr", EntryPoint = "strlen", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     unsafe public static extern uint strlen(sbyte* p0);
 
@@ -338,23 +349,23 @@ internal unsafe partial class Module1
     {
         BookmarkDbField[] t = null;
         t = new BookmarkDbField[17];
-        t[0] = new BookmarkDbField("BookmarkType", BookmarkDbFieldType.Integer, true, false, false, false, false, false, false);
-        t[1] = new BookmarkDbField("BookmarkFlags", BookmarkDbFieldType.Integer);
-        t[2] = new BookmarkDbField("StartMacroName", BookmarkDbFieldType.String);
-        t[3] = new BookmarkDbField("StartMacroUniqueID", BookmarkDbFieldType.Integer);
-        t[4] = new BookmarkDbField("StopMacroName", BookmarkDbFieldType.String);
-        t[5] = new BookmarkDbField("StopMacroUniqueID", BookmarkDbFieldType.Integer);
-        t[6] = new BookmarkDbField("MaxEditDialogs", BookmarkDbFieldType.Integer);
-        t[7] = new BookmarkDbField("BookmarkColor", BookmarkDbFieldType.Integer);
-        t[8] = new BookmarkDbField("AlarmType", BookmarkDbFieldType.Integer);
-        t[9] = new BookmarkDbField("AlarmValue", BookmarkDbFieldType.Integer);
-        t[10] = new BookmarkDbField("QS_DeviceAddress", BookmarkDbFieldType.String, true, false, false, false, false, false, false);
-        t[11] = new BookmarkDbField("DeviceName", BookmarkDbFieldType.String, true, true, true, false, false, false, true);
-        t[12] = new BookmarkDbField("SiteName", BookmarkDbFieldType.String, true, true, true, false, false, false, true);
-        t[13] = new BookmarkDbField("ShortLocalTime", BookmarkDbFieldType.Integer, true, false, false, false, false, false, false);
-        t[14] = new BookmarkDbField("LocalTime", BookmarkDbFieldType.Integer, false, true, true, false, false, false, true);
-        t[15] = new BookmarkDbField("GMTime", BookmarkDbFieldType.Integer, false, true, true, false, false, false, true);
-        t[16] = new BookmarkDbField("TimeZoneID", BookmarkDbFieldType.Integer);
+        t[0] = new BookmarkDbField("BookmarkType", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER, true, false, false, false, false, false, false);
+        t[1] = new BookmarkDbField("BookmarkFlags", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
+        t[2] = new BookmarkDbField("StartMacroName", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_STRING);
+        t[3] = new BookmarkDbField("StartMacroUniqueID", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
+        t[4] = new BookmarkDbField("StopMacroName", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_STRING);
+        t[5] = new BookmarkDbField("StopMacroUniqueID", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
+        t[6] = new BookmarkDbField("MaxEditDialogs", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
+        t[7] = new BookmarkDbField("BookmarkColor", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
+        t[8] = new BookmarkDbField("AlarmType", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
+        t[9] = new BookmarkDbField("AlarmValue", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
+        t[10] = new BookmarkDbField("QS_DeviceAddress", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_STRING, true, false, false, false, false, false, false);
+        t[11] = new BookmarkDbField("DeviceName", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_STRING, true, true, true, false, false, false, true);
+        t[12] = new BookmarkDbField("SiteName", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_STRING, true, true, true, false, false, false, true);
+        t[13] = new BookmarkDbField("ShortLocalTime", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER, true, false, false, false, false, false, false);
+        t[14] = new BookmarkDbField("LocalTime", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER, false, true, true, false, false, false, true);
+        t[15] = new BookmarkDbField("GMTime", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER, false, true, true, false, false, false, true);
+        t[16] = new BookmarkDbField("TimeZoneID", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
 
         return t;
     }
@@ -1113,7 +1124,7 @@ internal unsafe partial class Module1
 
         // Contains looks at the text of a single child element. The match is case-sensitive, and a
         // missing element counts as no match.
-        if (pBookmarkCondition.eOperator == e_BookmarkOperator.Bk_Contains)
+        if (pBookmarkCondition.eOperator == e_BookmarkOperator.QSBKO_CONTAINS)
         {
             node = xDoc.DocumentElement.SelectSingleNode(pBookmarkCondition.sFieldName);
             if (node == null)
@@ -1305,7 +1316,7 @@ internal unsafe partial class Module1
 
         // With the AND operator both groups must hold. With any other operator one group is
         // enough, so two empty lists always give true.
-        if (pLogicCondition.eLogicOperator == e_BookmarkLogicOperator.Bk_operand_AND)
+        if (pLogicCondition.eLogicOperator == e_LogicOperator.QSBKLOGO_AND)
         {
             if (bResult && bSubConditionResult)
             {
@@ -1356,9 +1367,9 @@ internal unsafe partial class Module1
         }
 
         *((int*)eBookmarkReaction) = Convert.ToInt32(nTypeNode.InnerText);
-        // The display time is read only for the DisplayMessage reaction. For every other reaction
+        // The display time is read only for the fading-dialog reaction. For every other reaction
         // it stays 0.
-        if (*((int*)eBookmarkReaction) != (int)BookmarkReaction.Bk_DisplayMessage)
+        if (*((int*)eBookmarkReaction) != (int)BookmarkReaction.eDisplayFadingDialog)
         {
             return;
         }
@@ -2008,7 +2019,7 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static bool HasDomain()
     {
-        bool bResult = sv() != null;
+        bool bResult = GetDomainHandle() != null;
         return bResult;
     }
 

@@ -125,6 +125,9 @@ namespace Zalledor
 			}
 			else
 			{
+				m_PollingThread = new Thread(PollingThreadProc);
+				m_PollingThread.IsBackground = true;
+				m_PollingThread.Start();
 				m_eCurrentState = State.eInitialized;
 				m_SyncEvent.Set();
 				return true;
@@ -151,7 +154,7 @@ namespace Zalledor
 				m_eCurrentState = State.eTerminated;
 				m_SyncEvent.Set();
 
-				return false;
+				return true;
 			}
 			Module1.ODS_BASIC(1u, "ZalledorService::Terminate: Could not grab m_SyncEvent\n", m_pDebugEntity->m_DebugMask, (uint)m_pDebugEntity->m_LineNumber, m_pDebugEntity->m_DebugLevel, m_pDebugEntity->m_FileName);
 			return false; // we could not terminate the poller

@@ -1,0 +1,66 @@
+// Stand-in for the C++/CLI runtime's start-up members (the module constructor, the domain and exit
+// bookkeeping) that Module1 names and does not hold. They are in their plainest compiling form:
+// no job runs through them, and the host never calls them on this runtime.
+using System;
+
+internal unsafe partial class Module1
+{
+    internal static int ga;
+    internal static bool gd;
+    internal static bool fx;
+    internal static bool fz;
+    internal static uint gk;
+    internal static delegate*<void>* gl;
+    internal static delegate*<void>* gm;
+    internal static uint __native_dllmain_reason = uint.MaxValue;
+    internal static uint __native_vcclrit_reason = uint.MaxValue;
+    internal static __enative_startup_state __native_startup_state;
+
+    internal static bool ro() { return false; }
+    internal static bool rp() { return false; }
+    internal static void rr() { }
+    internal static void sf(LanguageSupport* self) { }
+    internal static void si() { }
+    internal static void su(object value) { }
+    internal static void sw() { }
+    internal static void _app_exit_callback() { }
+    internal static void _exit_callback() { }
+}
+
+internal enum __enative_startup_state
+{
+    __uninitialized,
+    __initializing,
+    __initialized
+}
+
+internal struct Progress
+{
+    internal enum State
+    {
+        Uninitialized,
+        Started,
+        Completed
+    }
+}
+
+internal unsafe struct LanguageSupport
+{
+    internal void* m_Root;
+}
+
+internal unsafe struct ai
+{
+    internal void* m_Handle;
+}
+
+internal struct z
+{
+}
+
+namespace b
+{
+    internal class ThisModule
+    {
+    }
+}
