@@ -355,9 +355,7 @@ public class BookmarkSnapshot : IDisposable
         // 若傳入的影像不為null則槽貝該影像至自身的影像中
         if (aImageBytes != null)
         {
-            // This stores the caller's array by reference rather than copying it, so later changes
-            // to that array show through ImageBytes.
-            m_aImageBytes = aImageBytes;
+            m_aImageBytes = (byte[])aImageBytes.Clone();
         }
 
         // 複製devicInfo
@@ -600,14 +598,13 @@ public class BookmarkCondition
 
 
             // Only the = and != forms quote the value. Here the value is inserted raw as a numeric
-            // operand, and the comparison is strict (>) even though the operator is named
-            // GREATER_EQUAL.
+            // operand, and a value equal to the bound holds.
             case e_BookmarkOperator.QSBKO_GREATER_EQUAL:
-                return String.Format("{0} > {1}", this.sFieldName, this.sValue);
+                return String.Format("{0} >= {1}", this.sFieldName, this.sValue);
 
 
             case e_BookmarkOperator.QSBKO_LESS_EQUAL:
-                return String.Format("{0} < {1}", this.sFieldName, this.sValue);
+                return String.Format("{0} <= {1}", this.sFieldName, this.sValue);
 
 
             case e_BookmarkOperator.QSBKO_BETWEEN_EQUAL:
@@ -616,7 +613,7 @@ public class BookmarkCondition
                 if (String.IsNullOrEmpty(this.sSecondValue))
                     return "";
                 else
-                    return String.Format("({0} > {1} and {0} < {2})", this.sFieldName, this.sValue, this.sSecondValue);
+                    return String.Format("({0} >= {1} and {0} <= {2})", this.sFieldName, this.sValue, this.sSecondValue);
         }
 
         // Operators with no case above also produce no condition.

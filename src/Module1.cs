@@ -1314,9 +1314,16 @@ internal unsafe partial class Module1
             }
         }
 
-        // With the AND operator both groups must hold. With any other operator one group is
-        // enough, so two empty lists always give true.
-        if (pLogicCondition.eLogicOperator == e_LogicOperator.QSBKLOGO_AND)
+        // An empty group is left out, as ToXPathQuery leaves it out: the other group decides
+        // alone, and two empty groups give true. With the AND operator both groups must hold.
+        // With any other operator one group is enough.
+        bool bNoAnds = pLogicCondition.aLogicAndConditions == null || pLogicCondition.aLogicAndConditions.Length == 0;
+        bool bNoOrs = pLogicCondition.aLogicOrConditions == null || pLogicCondition.aLogicOrConditions.Length == 0;
+        if (bNoAnds != bNoOrs)
+        {
+            bRetVal = bNoAnds ? bSubConditionResult : bResult;
+        }
+        else if (pLogicCondition.eLogicOperator == e_LogicOperator.QSBKLOGO_AND)
         {
             if (bResult && bSubConditionResult)
             {
