@@ -4,5 +4,5 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 bash scripts/build.sh
 . scripts/env.sh
-OUT=tests/Zalledor.Tests/bin/Debug/net48
-mono32 "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net452/xunit.console.x86.exe" "$OUT/Zalledor.Tests.dll" -noshadow "$@"
+PACKAGES=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+mono32 "$PACKAGES/xunit.runner.console/2.9.3/tools/net452/xunit.console.x86.exe" tests/Zalledor.Tests/bin/Debug/net48/Zalledor.Tests.dll -noshadow "$@"

@@ -80,8 +80,7 @@ internal unsafe partial class Module1
         *((void**)((nint)self + 780)) = CreateEventA(null, 0, 1, null);
         *((void***)((nint)self + 784)) = s_pZalledorServiceVtable;
 
-        MessageListConstruct((bd*)((nint)self + 8));
-        *((void**)((nint)self + 36)) = CreateEventA(null, 0, 1, null);
+        QueueConstruct((bb*)((nint)self + 4));
         HandlerListConstruct((cy*)((nint)self + 40));
         HandlerListPushBack((cy*)((nint)self + 40), pEventHandler);
 
@@ -159,9 +158,7 @@ internal unsafe partial class Module1
             }
         }
 
-        MessageListTidy((bd*)((nint)self + 8));
-        MessageListDestroy((be*)((nint)self + 8));
-        CloseHandle(*((void**)((nint)self + 36)));
+        QueueDestroy((bb*)((nint)self + 4));
         HandlerListTidy((cy*)((nint)self + 40));
         HandlerListDestroy((dd*)((nint)self + 40));
         CloseHandle(*((void**)((nint)self + 772)));
@@ -251,7 +248,7 @@ internal unsafe partial class Module1
         while (HandlerIteratorNotEqual((cy.cz*)iterator, (cy.cz*)end))
         {
             EventHandler* pHandler = *HandlerIteratorValue((cy.da*)iterator);
-            pHandler->m_pfnOnEvent(pHandler, nEventID, eResult, nContextID, nDSPnumber, eDeviceType, nDeviceID, pMoreInfo);
+            EventHandler.Invoke(pHandler, nEventID, eResult, nContextID, nDSPnumber, eDeviceType, nDeviceID, pMoreInfo);
             HandlerIteratorNext((cy.da*)iterator);
         }
     }
@@ -330,6 +327,20 @@ internal unsafe partial class Module1
     {
         BookmarkEventCleanup(self);
         aaj((CbmBookmarkBase.Message*)self);
+    }
+
+    /// <summary>Builds an empty queue: its message list at +4 and the lock event at +32, free.</summary>
+    unsafe internal static void QueueConstruct(bb* self)
+    {
+        MessageListConstruct((bd*)((nint)self + 4));
+        *((void**)((nint)self + 32)) = CreateEventA(null, 0, 1, null);
+    }
+
+    unsafe internal static void QueueDestroy(bb* self)
+    {
+        MessageListTidy((bd*)((nint)self + 4));
+        MessageListDestroy((be*)((nint)self + 4));
+        CloseHandle(*((void**)((nint)self + 32)));
     }
 
     /// <summary>Builds an empty list: its _Aux_cont at +0, the sentinel at +20 linked to itself.</summary>

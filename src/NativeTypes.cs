@@ -147,12 +147,19 @@ public unsafe struct s_DebugEntity
 }
 
 /// <summary>
-/// The host's event callback: it is handed the handler itself and the event's arguments.
+/// The host's event callback: a cdecl function that is handed the handler itself and uu's other
+/// arguments. It is kept as void*, since Mono cannot lay out a struct whose field's signature names
+/// the struct itself; Invoke gives it its type.
 /// </summary>
 [StructLayout(LayoutKind.Sequential)]
 public unsafe struct EventHandler
 {
-    public delegate* unmanaged[Cdecl]<EventHandler*, uint, e_QSR_RESULT, uint, uint, e_QS_DeviceType, uint, void*, void> m_pfnOnEvent;
+    public void* m_pfnOnEvent;
+
+    public static void Invoke(EventHandler* self, uint nEventID, e_QSR_RESULT eResult, uint nContextID, uint nDSPnumber, e_QS_DeviceType eDeviceType, uint nDeviceID, void* pMoreInfo)
+    {
+        ((delegate* unmanaged[Cdecl]<EventHandler*, uint, e_QSR_RESULT, uint, uint, e_QS_DeviceType, uint, void*, void>)self->m_pfnOnEvent)(self, nEventID, eResult, nContextID, nDSPnumber, eDeviceType, nDeviceID, pMoreInfo);
+    }
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass]
