@@ -82,7 +82,8 @@ public unsafe class DriverTests
         {
             server.Start();
             var proxy = NewProxy(server);
-            var when = new DateTime(2026, 12, 14, 9, 30, 15);
+            var now = DateTime.Now;
+            var when = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second);
             proxy.QUARIRIAAddAlarms(new[] { Alarm(11, "Door forced", "Gate 1", when, 0xFF) });
 
             var hBM = Initialize(server, Password, 5u);
