@@ -597,14 +597,14 @@ public class BookmarkCondition
                 return String.Format("{0} != {1}", this.sFieldName, ToXPathLiteral(this.sValue));
 
 
-            // Only the = and != forms quote the value. Here the value is inserted raw as a numeric
-            // operand, and a value equal to the bound holds.
+            // The value is quoted here too: XPath compares a literal with >= and <= as a number,
+            // and a value equal to the bound holds.
             case e_BookmarkOperator.QSBKO_GREATER_EQUAL:
-                return String.Format("{0} >= {1}", this.sFieldName, this.sValue);
+                return String.Format("{0} >= {1}", this.sFieldName, ToXPathLiteral(this.sValue));
 
 
             case e_BookmarkOperator.QSBKO_LESS_EQUAL:
-                return String.Format("{0} <= {1}", this.sFieldName, this.sValue);
+                return String.Format("{0} <= {1}", this.sFieldName, ToXPathLiteral(this.sValue));
 
 
             case e_BookmarkOperator.QSBKO_BETWEEN_EQUAL:
@@ -613,7 +613,7 @@ public class BookmarkCondition
                 if (String.IsNullOrEmpty(this.sSecondValue))
                     return "";
                 else
-                    return String.Format("({0} >= {1} and {0} <= {2})", this.sFieldName, this.sValue, this.sSecondValue);
+                    return String.Format("({0} >= {1} and {0} <= {2})", this.sFieldName, ToXPathLiteral(this.sValue), ToXPathLiteral(this.sSecondValue));
         }
 
         // Operators with no case above also produce no condition.

@@ -27,7 +27,7 @@ namespace Zalledor
 		AutoResetEvent m_SyncEvent;
 		/// <summary>
 		/// Starts signalled. The polling thread holds it while looping, so Terminate's wait ends
-		/// when the loop exits, or at once if no thread took it.
+		/// when the loop exits, or at once if no thread took it; Terminate then sets it again.
 		/// </summary>
 		AutoResetEvent m_ThreadEvent;
 
@@ -125,6 +125,7 @@ namespace Zalledor
 			}
 			else
 			{
+				m_bPollAlarms = true;
 				m_PollingThread = new Thread(PollingThreadProc);
 				m_PollingThread.IsBackground = true;
 				m_PollingThread.Start();
@@ -150,6 +151,8 @@ namespace Zalledor
 				m_bPollAlarms = false;
 				if(!m_ThreadEvent.WaitOne())
 					Module1.ODS_BASIC(1u, "ZalledorService::Terminate: Waited too long for m_ThreadEvent\n", m_pDebugEntity->m_DebugMask, (uint)m_pDebugEntity->m_LineNumber, m_pDebugEntity->m_DebugLevel, m_pDebugEntity->m_FileName);
+				// Signalled again, so a later Terminate or polling thread does not wait forever.
+				m_ThreadEvent.Set();
 
 				m_eCurrentState = State.eTerminated;
 				m_SyncEvent.Set();

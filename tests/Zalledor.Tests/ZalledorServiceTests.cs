@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Web.Services.Protocols;
 using System.Xml;
 using Xunit;
@@ -33,6 +34,12 @@ public unsafe class ZalledorServiceTests
             proxy.QUARIRIAAddAlarms(new[] { Alarm(4, "Late", "Gate 1", now.AddSeconds(2)) });
             Thread.Sleep(1500);
             Assert.Equal(new[] { 1, 2, 3 }, ReceivedIds());
+
+            // A second Terminate returns at once, and a later Initalize polls again.
+            Assert.True(Task.Run(() => service.Terminate()).Wait(5000));
+            Assert.True(service.Initalize(server.Address, UserName, Password, 5000));
+            Assert.True(WaitUntil(() => ReceivedIds().Length == 4));
+            Assert.True(service.Terminate());
         }
     }
 
