@@ -18,7 +18,7 @@ internal unsafe partial class Module1
     internal const uint INFINITE = 0xFFFFFFFFu;
 
     // The vtables {Execute, Release} of the messages, and the one of CbmZalledor's IZalledorService.
-    static readonly void** s_pInitializeVtable = MakeVtable((void*)(delegate*<CbmMsgInitialize*, void>)&InitializeMessageExecute, (void*)(delegate*<CbmBookmarkBase.Message*, void>)&aaj);
+    static readonly void** s_pInitializeVtable = MakeVtable((void*)(delegate*<CbmMsgInitialize*, void>)&InitializeMessageExecute, (void*)(delegate*<CbmBookmarkBase.Message*, void>)&MessageRelease);
     static readonly void** s_pTerminateVtable = MakeVtable((void*)(delegate*<CbmMsgTerminate*, void>)&TerminateMessageExecute, (void*)(delegate*<CbmMsgTerminate*, void>)&TerminateMessageRelease);
     static readonly void** s_pPingVtable = MakeVtable((void*)(delegate*<CbmMsgPing*, void>)&PingMessageExecute, (void*)(delegate*<CbmMsgPing*, void>)&PingMessageRelease);
     static readonly void** s_pBookmarkVtable = MakeVtable((void*)(delegate*<CbmEventBookmark*, void>)&BookmarkEventExecute, (void*)(delegate*<CbmEventBookmark*, void>)&BookmarkEventRelease);
@@ -111,7 +111,7 @@ internal unsafe partial class Module1
 
         var message = NewMessage(96u, s_pPingVtable, lpBM, nContextID);
         MessageSetResult(message, e_QSR_RESULT.QSR_RESULT_SUCCESS);
-        uy(lpBM, message);
+        PostMessage(lpBM, message);
         return e_QSR_RESULT.QSR_RESULT_SUCCESS;
     }
 
@@ -135,7 +135,7 @@ internal unsafe partial class Module1
         var bLoggedIn = ServiceRootGet((bc*)((nint)self + 96)).Initalize(sIP, sUserName, sPassword, nTimeout);
         var initMessage = NewMessage(96u, s_pInitializeVtable, self, nContextID);
         MessageSetResult(initMessage, bLoggedIn ? e_QSR_RESULT.QSR_RESULT_SUCCESS : e_QSR_RESULT.QSR_RESULT_FAILURE);
-        uy(self, initMessage);
+        PostMessage(self, initMessage);
 
         bool bTerminated = false;
         while (!bTerminated)
@@ -178,16 +178,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Terminate: posts a CbmMsgTerminate, whose Execute releases the resources.</summary>
-    unsafe internal static e_QSR_RESULT ui(CbmBookmarkBase* self, uint nContextID)
+    unsafe internal static e_QSR_RESULT Terminate(CbmBookmarkBase* self, uint nContextID)
     {
         var message = NewMessage(96u, s_pTerminateVtable, self, nContextID);
         MessageSetResult(message, e_QSR_RESULT.QSR_RESULT_SUCCESS);
-        uy(self, message);
+        PostMessage(self, message);
         return e_QSR_RESULT.QSR_RESULT_SUCCESS;
     }
 
     /// <summary>UpdateListOfSites: keeps a copy of the host's sites, under the lock at +780.</summary>
-    unsafe internal static e_QSR_RESULT uj(CbmBookmarkBase* self, s_SiteEx* paSites, int nSites)
+    unsafe internal static e_QSR_RESULT UpdateListOfSites(CbmBookmarkBase* self, s_SiteEx* paSites, int nSites)
     {
         void* pCopy = null;
         if (paSites != null && nSites > 0)
@@ -239,7 +239,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Calls every registered EventHandler.</summary>
-    unsafe internal static void uu(CbmBookmarkBase* self, uint nEventID, e_QSR_RESULT eResult, uint nContextID, uint nDSPnumber, e_QS_DeviceType eDeviceType, uint nDeviceID, void* pMoreInfo)
+    unsafe internal static void RaiseEvent(CbmBookmarkBase* self, uint nEventID, e_QSR_RESULT eResult, uint nContextID, uint nDSPnumber, e_QS_DeviceType eDeviceType, uint nDeviceID, void* pMoreInfo)
     {
         var iterator = stackalloc byte[8];
         var end = stackalloc byte[8];
@@ -254,7 +254,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Posts a message to the driver thread. A message the queue refused is released.</summary>
-    unsafe internal static void uy(CbmBookmarkBase* self, CbmBookmarkBase.Message* message)
+    unsafe internal static void PostMessage(CbmBookmarkBase* self, CbmBookmarkBase.Message* message)
     {
         MessageStampTime(message);
         if (QueuePush((bb*)((nint)self + 4), message))
@@ -263,12 +263,12 @@ internal unsafe partial class Module1
         }
         else
         {
-            aaj(message);
+            MessageRelease(message);
         }
     }
 
     /// <summary>Terminates the ZalledorService and frees its root.</summary>
-    unsafe internal static void vk(CbmBookmarkBase* self)
+    unsafe internal static void TerminateService(CbmBookmarkBase* self)
     {
         var service = ServiceRootGet((bc*)((nint)self + 96));
         if (service != null)
@@ -279,18 +279,18 @@ internal unsafe partial class Module1
         ServiceRootFree((bc*)((nint)self + 96));
     }
 
-    unsafe internal static void vl(CbmBookmarkBase* self)
+    unsafe internal static void ClearQueue(CbmBookmarkBase* self)
     {
         QueueClear((bb*)((nint)self + 4));
     }
 
-    unsafe internal static void vm(CbmBookmarkBase* self)
+    unsafe internal static void CloseDebug(CbmBookmarkBase* self)
     {
         CloseDebugStream(self, (s_DebugStream**)((nint)self + 68));
     }
 
     /// <summary>The base Release: frees the message.</summary>
-    unsafe internal static void aaj(CbmBookmarkBase.Message* self)
+    unsafe internal static void MessageRelease(CbmBookmarkBase.Message* self)
     {
         delete(self);
     }
@@ -312,7 +312,7 @@ internal unsafe partial class Module1
         ConvertDateTimeToQsTime(pAlarm.When.ToUniversalTime(), (s_QS_Time*)((nint)header + 704));
         ConvertToCharArray(pAlarm.What, (sbyte*)((nint)header + 1008), 256u);
 
-        uy(self, message);
+        PostMessage(self, message);
     }
 
     unsafe internal static void BookmarkEventExecute(CbmEventBookmark* self)
@@ -326,7 +326,7 @@ internal unsafe partial class Module1
     unsafe internal static void BookmarkEventRelease(CbmEventBookmark* self)
     {
         BookmarkEventCleanup(self);
-        aaj((CbmBookmarkBase.Message*)self);
+        MessageRelease((CbmBookmarkBase.Message*)self);
     }
 
     /// <summary>Builds an empty queue: its message list at +4 and the lock event at +32, free.</summary>
@@ -381,7 +381,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>push_back on the queue's message list at +4.</summary>
-    unsafe internal static void xa(bb* self, CbmBookmarkBase.Message* message)
+    unsafe internal static void QueuePushBack(bb* self, CbmBookmarkBase.Message* message)
     {
         var list = (bd*)((nint)self + 4);
         var head = *((bg._Node**)((nint)list + 20));
@@ -395,14 +395,14 @@ internal unsafe partial class Module1
     }
 
     /// <summary>front: the first message of the list.</summary>
-    unsafe internal static CbmBookmarkBase.Message** xf(bd* self)
+    unsafe internal static CbmBookmarkBase.Message** MessageListFront(bd* self)
     {
         var iterator = stackalloc byte[8];
         return MessageIteratorValue(MessageListBegin(self, (bd.cx*)iterator));
     }
 
     /// <summary>pop_front: unlinks and frees the first node.</summary>
-    unsafe internal static void xh(bd* self)
+    unsafe internal static void MessageListPopFront(bd* self)
     {
         var head = *((bg._Node**)((nint)self + 20));
         var node = *MessageNodeNext(head);
@@ -419,47 +419,47 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The container of an iterator, through the _Aux_cont in its first word.</summary>
-    unsafe internal static _Container_base_aux* tw(_Iterator_base_aux* self)
+    unsafe internal static _Container_base_aux* IteratorGetContainer(_Iterator_base_aux* self)
     {
         return AuxContGetContainer(*((_Aux_cont**)self));
     }
 
     /// <summary>Frees the message list's _Aux_cont.</summary>
-    unsafe internal static void xn(bh* self)
+    unsafe internal static void MessageListAuxDestroy(bh* self)
     {
         AuxContDeallocate((bi*)((nint)self + 4), *((_Aux_cont**)self), 1u);
         *((int*)self) = 0;
     }
 
     /// <summary>Frees the handler list's _Aux_cont.</summary>
-    unsafe internal static void xz(dg* self)
+    unsafe internal static void HandlerListAuxDestroy(dg* self)
     {
         AuxContDeallocate((bi*)((nint)self + 4), *((_Aux_cont**)self), 1u);
         *((int*)self) = 0;
     }
 
-    unsafe internal static bg._Node* zu(uint _Count, int __unnamed001)
+    unsafe internal static bg._Node* AllocateMessageNodes(uint _Count, int __unnamed001)
     {
         return (bg._Node*)@new(_Count * (uint)sizeof(bg._Node));
     }
 
-    unsafe internal static df._Node* zy(uint _Count, int __unnamed001)
+    unsafe internal static df._Node* AllocateHandlerNodes(uint _Count, int __unnamed001)
     {
         return (df._Node*)@new(_Count * (uint)sizeof(df._Node));
     }
 
-    unsafe internal static _Aux_cont* aah(uint _Count, int __unnamed001)
+    unsafe internal static _Aux_cont* AllocateAuxConts(uint _Count, int __unnamed001)
     {
         return (_Aux_cont*)@new(_Count * (uint)sizeof(_Aux_cont));
     }
 
-    unsafe internal static k._Node* rj(uint _Count, int __unnamed001)
+    unsafe internal static k._Node* AllocateDeviceNodes(uint _Count, int __unnamed001)
     {
         return (k._Node*)@new(_Count * (uint)sizeof(k._Node));
     }
 
     /// <summary>Copy-constructs a device info in place.</summary>
-    unsafe internal static void ri(s_QS_DeviceInfo* _Ptr, s_QS_DeviceInfo* _Val)
+    unsafe internal static void ConstructDeviceInfo(s_QS_DeviceInfo* _Ptr, s_QS_DeviceInfo* _Val)
     {
         if (_Ptr != null)
         {

@@ -1679,7 +1679,7 @@ internal unsafe partial class Module1
 
     unsafe internal static void DeviceAllocatorConstruct(l* self, s_QS_DeviceInfo* _Ptr, s_QS_DeviceInfo* _Val)
     {
-        ri(_Ptr, _Val);
+        ConstructDeviceInfo(_Ptr, _Val);
     }
 
     unsafe internal static void DeviceNodeDeallocate(q* self, k._Node* _Ptr, uint __unnamed001)
@@ -1689,7 +1689,7 @@ internal unsafe partial class Module1
 
     unsafe internal static k._Node* DeviceNodeAllocate(q* self, uint _Count)
     {
-        k._Node* retAddr = rj(_Count, 0);
+        k._Node* retAddr = AllocateDeviceNodes(_Count, 0);
         return retAddr;
     }
 
@@ -2268,15 +2268,15 @@ internal unsafe partial class Module1
         if (pBookmark != null && message != null)
         {
             MessageSetResult(message, e_QSR_RESULT.QSR_RESULT_SUCCESS);
-            uy(pBookmark, message);
+            PostMessage(pBookmark, message);
         }
     }
 
     unsafe internal static void ReleaseResources(CbmBookmarkBase* self)
     {
-        vk(self);
-        vl(self);
-        vm(self);
+        TerminateService(self);
+        ClearQueue(self);
+        CloseDebug(self);
     }
 
     unsafe internal static void OnInitializeCompleted(CbmBookmarkBase* self, e_QSR_RESULT eResult, uint nContextID)
@@ -2293,7 +2293,7 @@ internal unsafe partial class Module1
             *((int*)((nint)self + 564)) = (int)CbmBookmarkBase.Status.InitOk;
         }
 
-        uu(self, 1000u, eResult, nContextID, 0u, e_QS_DeviceType.QS_DEVICE_TYPE_VIDEO, 0u, (void*)((nint)self + 560));
+        RaiseEvent(self, 1000u, eResult, nContextID, 0u, e_QS_DeviceType.QS_DEVICE_TYPE_VIDEO, 0u, (void*)((nint)self + 560));
     }
 
     unsafe internal static void OnTerminateCompleted(CbmBookmarkBase* self, e_QSR_RESULT eResult, uint nContextID)
@@ -2301,18 +2301,18 @@ internal unsafe partial class Module1
         // Resources are released before event 1001 is raised. The status becomes Terminated only
         // after the event, so a handler sees the previous status.
         ReleaseResources(self);
-        uu(self, 1001u, eResult, nContextID, 0u, e_QS_DeviceType.QS_DEVICE_TYPE_VIDEO, 0u, null);
+        RaiseEvent(self, 1001u, eResult, nContextID, 0u, e_QS_DeviceType.QS_DEVICE_TYPE_VIDEO, 0u, null);
         *((int*)((nint)self + 564)) = (int)CbmBookmarkBase.Status.Terminated;
     }
 
     unsafe internal static void OnPingCompleted(CbmBookmarkBase* self, e_QSR_RESULT eResult, uint nContextID, uint nDSPnumber)
     {
-        uu(self, 1090u, eResult, nContextID, nDSPnumber, e_QS_DeviceType.QS_DEVICE_TYPE_VIDEO, 0u, null);
+        RaiseEvent(self, 1090u, eResult, nContextID, nDSPnumber, e_QS_DeviceType.QS_DEVICE_TYPE_VIDEO, 0u, null);
     }
 
     unsafe internal static void RaiseDeviceEvent(CbmBookmarkBase* self, uint nEventID, uint nDeviceID, e_QS_DeviceType eDeviceType, void* pMoreInfo, uint nDSPnumber)
     {
-        uu(self, nEventID, e_QSR_RESULT.QSR_RESULT_SUCCESS, 0u, nDSPnumber, eDeviceType, nDeviceID, pMoreInfo);
+        RaiseEvent(self, nEventID, e_QSR_RESULT.QSR_RESULT_SUCCESS, 0u, nDSPnumber, eDeviceType, nDeviceID, pMoreInfo);
     }
 
     /// <summary>
@@ -2362,10 +2362,10 @@ internal unsafe partial class Module1
         }
         else
         {
-            // Reads the front element before xh removes it. The node storage goes away with the
-            // removal, so reading it afterwards would use freed memory.
-            var result2 = *((CbmBookmarkBase.Message**)xf((bd*)((nint)self + 4)));
-            xh((bd*)((nint)self + 4));
+            // Reads the front element before MessageListPopFront removes it. The node storage goes
+            // away with the removal, so reading it afterwards would use freed memory.
+            var result2 = *((CbmBookmarkBase.Message**)MessageListFront((bd*)((nint)self + 4)));
+            MessageListPopFront((bd*)((nint)self + 4));
             SetEvent(*((void**)((nint)self + 32)));
             result = result2;
         }
@@ -2388,7 +2388,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            xa(self, message);
+            QueuePushBack(self, message);
             SetEvent(*((void**)((nint)self + 32)));
             result = true;
         }
@@ -2506,7 +2506,7 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        var _cont_temp = tw((_Iterator_base_aux*)self);
+        var _cont_temp = IteratorGetContainer((_Iterator_base_aux*)self);
         // An iterator that points at the container's sentinel at offset 20 is the end position.
         // Dereferencing it is reported as an invalid parameter.
         if (*((int*)((nint)self + 4)) == *((int*)((nint)_cont_temp + 20)))
@@ -2531,7 +2531,7 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        var _cont_temp = tw((_Iterator_base_aux*)self);
+        var _cont_temp = IteratorGetContainer((_Iterator_base_aux*)self);
         // The end position holds the sentinel node, which has no message value, so it must not be
         // dereferenced.
         if (*((int*)((nint)self + 4)) == *((int*)((nint)_cont_temp + 20)))
@@ -2550,7 +2550,7 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        var _cont_temp = tw((_Iterator_base_aux*)self);
+        var _cont_temp = IteratorGetContainer((_Iterator_base_aux*)self);
         // Advancing past the end is rejected the same way as dereferencing it.
         if (*((int*)((nint)self + 4)) == *((int*)((nint)_cont_temp + 20)))
         {
@@ -2595,13 +2595,13 @@ internal unsafe partial class Module1
 
     unsafe internal static void MessageListNodDestroy(bg* self)
     {
-        xn((bh*)self);
+        MessageListAuxDestroy((bh*)self);
         return;
     }
 
     unsafe internal static void HandlerListNodDestroy(df* self)
     {
-        xz((dg*)self);
+        HandlerListAuxDestroy((dg*)self);
         return;
     }
 
@@ -2734,7 +2734,7 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        var _cont_temp = tw((_Iterator_base_aux*)self);
+        var _cont_temp = IteratorGetContainer((_Iterator_base_aux*)self);
         if (*((int*)((nint)self + 4)) == *((int*)((nint)_cont_temp + 20)))
         {
             _invalid_parameter_noinfo();
@@ -2818,7 +2818,7 @@ internal unsafe partial class Module1
 
     unsafe internal static bg._Node* MessageNodeAllocate(bj* self, uint _Count)
     {
-        bg._Node* temp = zu(_Count, 0);
+        bg._Node* temp = AllocateMessageNodes(_Count, 0);
         var result = temp;
         return result;
     }
@@ -2837,7 +2837,7 @@ internal unsafe partial class Module1
 
     unsafe internal static df._Node* HandlerNodeAllocate(dh* self, uint _Count)
     {
-        df._Node* temp = zy(_Count, 0);
+        df._Node* temp = AllocateHandlerNodes(_Count, 0);
         var result = temp;
         return result;
     }
@@ -2988,7 +2988,7 @@ internal unsafe partial class Module1
 
     unsafe internal static _Aux_cont* AuxContAllocate(bi* self, uint _Count)
     {
-        _Aux_cont* temp = aah(_Count, 0);
+        _Aux_cont* temp = AllocateAuxConts(_Count, 0);
         var result = temp;
         return result;
     }
@@ -3126,7 +3126,7 @@ internal unsafe partial class Module1
 
     unsafe internal static void TerminateMessageRelease(CbmMsgTerminate* self)
     {
-        aaj((CbmBookmarkBase.Message*)self);
+        MessageRelease((CbmBookmarkBase.Message*)self);
     }
 
     unsafe internal static void TerminateMessageExecute(CbmMsgTerminate* self)
@@ -3139,7 +3139,7 @@ internal unsafe partial class Module1
 
     unsafe internal static void PingMessageRelease(CbmMsgPing* self)
     {
-        aaj((CbmBookmarkBase.Message*)self);
+        MessageRelease((CbmBookmarkBase.Message*)self);
     }
 
     unsafe internal static void PingMessageExecute(CbmMsgPing* self)
@@ -3152,7 +3152,7 @@ internal unsafe partial class Module1
 
     unsafe internal static void SiteDownEventRelease(CbmEventSiteDown* self)
     {
-        aaj((CbmBookmarkBase.Message*)self);
+        MessageRelease((CbmBookmarkBase.Message*)self);
     }
 
     unsafe internal static void SiteDownEventExecute(CbmEventSiteDown* self)
@@ -3179,7 +3179,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            var eRetVal = ui(lpBM, nContextID);
+            var eRetVal = Terminate(lpBM, nContextID);
             result = eRetVal;
         }
 
@@ -3197,7 +3197,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            result = uj(lpBM, paSites, nSites);
+            result = UpdateListOfSites(lpBM, paSites, nSites);
         }
 
         return result;

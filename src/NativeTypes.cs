@@ -147,9 +147,9 @@ public unsafe struct s_DebugEntity
 }
 
 /// <summary>
-/// The host's event callback: a cdecl function that is handed the handler itself and uu's other
-/// arguments. It is kept as void*, since Mono cannot lay out a struct whose field's signature names
-/// the struct itself; Invoke gives it its type.
+/// The host's event callback: a cdecl function that is handed the handler itself and RaiseEvent's
+/// other arguments. It is kept as void*, since Mono cannot lay out a struct whose field's signature
+/// names the struct itself; Invoke gives it its type.
 /// </summary>
 [StructLayout(LayoutKind.Sequential)]
 public unsafe struct EventHandler

@@ -184,6 +184,6 @@ public unsafe class DriverTests
 
         Module1.QueueDestroy(queue);
         foreach (var message in aMessages)
-            Module1.aaj(message);
+            Module1.MessageRelease(message);
     }
 }
