@@ -3,9 +3,9 @@ using System.Runtime.InteropServices;
 
 /// <summary>
 /// The driver's native base, in memory from new. Module1 reaches it by offset: +0 vtable, +4 the
-/// message queue (bb), +40 the handler list (cy), +68 the debug stream, +72 the debug entity, +96
-/// the service root (bc), +100 the host's sites, +104 their count, +560 the handle given to the
-/// host, +564 the status, +772 the new-message event, +776 the pending count, +780 its lock.
+/// message queue, +40 the handler list, +68 the debug stream, +72 the debug entity, +96 the service
+/// root, +100 the host's sites, +104 their count, +560 the handle given to the host, +564 the status,
+/// +772 the new-message event, +776 the pending count, +780 its lock.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 784), NativeCppClass]
 public struct CbmBookmarkBase

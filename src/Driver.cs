@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Xml;
 using std;
-using a;
 using QUARIRIA;
 
 /// <summary>
@@ -80,17 +79,17 @@ internal unsafe partial class Module1
         *((void**)((nint)self + 780)) = CreateEventA(null, 0, 1, null);
         *((void***)((nint)self + 784)) = s_pZalledorServiceVtable;
 
-        QueueConstruct((bb*)((nint)self + 4));
-        HandlerListConstruct((cy*)((nint)self + 40));
-        HandlerListPushBack((cy*)((nint)self + 40), pEventHandler);
+        QueueConstruct((MessageQueue*)((nint)self + 4));
+        HandlerListConstruct((HandlerList*)((nint)self + 40));
+        HandlerListPushBack((HandlerList*)((nint)self + 40), pEventHandler);
 
         InitializeDebugStream((s_DebugStream**)((nint)self + 68), s_szDebugName, null);
         InitializeDebugEntity(*((s_DebugStream**)((nint)self + 68)), (s_DebugEntity*)((nint)self + 72), 1u, null, s_szDebugName);
 
         GetBookmarkDbFromSettings(sSettings, (e_QS_SiteType*)((nint)self + 796), (s_QS_SiteID*)((nint)self + 788), (sbyte*)((nint)self + 800), (byte*)((nint)self + 1056));
 
-        ServiceRootCreate((bc*)((nint)self + 96));
-        ServiceRootSet((bc*)((nint)self + 96), new Zalledor.ZalledorService((s_DebugEntity*)((nint)self + 72), (IZalledorService*)((nint)self + 784)));
+        ServiceRootCreate((ServiceRoot*)((nint)self + 96));
+        ServiceRootSet((ServiceRoot*)((nint)self + 96), new Zalledor.ZalledorService((s_DebugEntity*)((nint)self + 72), (IZalledorService*)((nint)self + 784)));
 
         var pSelf = (nint)self;
         var thread = new Thread(() => DriverThreadProc((CbmBookmarkBase*)pSelf, sIP, sUserName, sPassword, nTimeout, nContextID));
@@ -132,7 +131,7 @@ internal unsafe partial class Module1
     /// </summary>
     unsafe internal static void DriverThreadProc(CbmBookmarkBase* self, string sIP, string sUserName, string sPassword, int nTimeout, uint nContextID)
     {
-        var bLoggedIn = ServiceRootGet((bc*)((nint)self + 96)).Initalize(sIP, sUserName, sPassword, nTimeout);
+        var bLoggedIn = ServiceRootGet((ServiceRoot*)((nint)self + 96)).Initalize(sIP, sUserName, sPassword, nTimeout);
         var initMessage = NewMessage(96u, s_pInitializeVtable, self, nContextID);
         MessageSetResult(initMessage, bLoggedIn ? e_QSR_RESULT.QSR_RESULT_SUCCESS : e_QSR_RESULT.QSR_RESULT_FAILURE);
         PostMessage(self, initMessage);
@@ -143,7 +142,7 @@ internal unsafe partial class Module1
             WaitForSingleObject(*((void**)((nint)self + 772)), INFINITE);
 
             CbmBookmarkBase.Message* message;
-            while (!bTerminated && (message = QueuePop((bb*)((nint)self + 4))) != null)
+            while (!bTerminated && (message = QueuePop((MessageQueue*)((nint)self + 4))) != null)
             {
                 if (WaitForSingleObject(*((void**)((nint)self + 780)), 10000u) == 0)
                 {
@@ -158,9 +157,9 @@ internal unsafe partial class Module1
             }
         }
 
-        QueueDestroy((bb*)((nint)self + 4));
-        HandlerListTidy((cy*)((nint)self + 40));
-        HandlerListDestroy((dd*)((nint)self + 40));
+        QueueDestroy((MessageQueue*)((nint)self + 4));
+        HandlerListTidy((HandlerList*)((nint)self + 40));
+        HandlerListDestroy((HandlerListBase*)((nint)self + 40));
         CloseHandle(*((void**)((nint)self + 772)));
         CloseHandle(*((void**)((nint)self + 780)));
         delete(*((void**)((nint)self + 100)));
@@ -243,13 +242,13 @@ internal unsafe partial class Module1
     {
         var iterator = stackalloc byte[8];
         var end = stackalloc byte[8];
-        HandlerListBegin((cy*)((nint)self + 40), (cy.da*)iterator);
-        HandlerListEnd((cy*)((nint)self + 40), (cy.da*)end);
-        while (HandlerIteratorNotEqual((cy.cz*)iterator, (cy.cz*)end))
+        HandlerListBegin((HandlerList*)((nint)self + 40), (HandlerList.Iterator*)iterator);
+        HandlerListEnd((HandlerList*)((nint)self + 40), (HandlerList.Iterator*)end);
+        while (HandlerIteratorNotEqual((HandlerList.ConstIterator*)iterator, (HandlerList.ConstIterator*)end))
         {
-            EventHandler* pHandler = *HandlerIteratorValue((cy.da*)iterator);
+            EventHandler* pHandler = *HandlerIteratorValue((HandlerList.Iterator*)iterator);
             EventHandler.Invoke(pHandler, nEventID, eResult, nContextID, nDSPnumber, eDeviceType, nDeviceID, pMoreInfo);
-            HandlerIteratorNext((cy.da*)iterator);
+            HandlerIteratorNext((HandlerList.Iterator*)iterator);
         }
     }
 
@@ -257,7 +256,7 @@ internal unsafe partial class Module1
     unsafe internal static void PostMessage(CbmBookmarkBase* self, CbmBookmarkBase.Message* message)
     {
         MessageStampTime(message);
-        if (QueuePush((bb*)((nint)self + 4), message))
+        if (QueuePush((MessageQueue*)((nint)self + 4), message))
         {
             SignalNewMessage(self);
         }
@@ -270,18 +269,18 @@ internal unsafe partial class Module1
     /// <summary>Terminates the ZalledorService and frees its root.</summary>
     unsafe internal static void TerminateService(CbmBookmarkBase* self)
     {
-        var service = ServiceRootGet((bc*)((nint)self + 96));
+        var service = ServiceRootGet((ServiceRoot*)((nint)self + 96));
         if (service != null)
         {
             service.Terminate();
         }
 
-        ServiceRootFree((bc*)((nint)self + 96));
+        ServiceRootFree((ServiceRoot*)((nint)self + 96));
     }
 
     unsafe internal static void ClearQueue(CbmBookmarkBase* self)
     {
-        QueueClear((bb*)((nint)self + 4));
+        QueueClear((MessageQueue*)((nint)self + 4));
     }
 
     unsafe internal static void CloseDebug(CbmBookmarkBase* self)
@@ -330,81 +329,81 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Builds an empty queue: its message list at +4 and the lock event at +32, free.</summary>
-    unsafe internal static void QueueConstruct(bb* self)
+    unsafe internal static void QueueConstruct(MessageQueue* self)
     {
-        MessageListConstruct((bd*)((nint)self + 4));
+        MessageListConstruct((MessageList*)((nint)self + 4));
         *((void**)((nint)self + 32)) = CreateEventA(null, 0, 1, null);
     }
 
-    unsafe internal static void QueueDestroy(bb* self)
+    unsafe internal static void QueueDestroy(MessageQueue* self)
     {
-        MessageListTidy((bd*)((nint)self + 4));
-        MessageListDestroy((be*)((nint)self + 4));
+        MessageListTidy((MessageList*)((nint)self + 4));
+        MessageListDestroy((MessageListBase*)((nint)self + 4));
         CloseHandle(*((void**)((nint)self + 32)));
     }
 
     /// <summary>Builds an empty list: its _Aux_cont at +0, the sentinel at +20 linked to itself.</summary>
-    unsafe internal static void MessageListConstruct(bd* self)
+    unsafe internal static void MessageListConstruct(MessageList* self)
     {
-        var aux = AuxContAllocate((bi*)((nint)self + 4), 1u);
+        var aux = AuxContAllocate((AuxContAllocator*)((nint)self + 4), 1u);
         AuxContInit(aux, (_Container_base_aux*)self);
         *((_Aux_cont**)self) = aux;
-        var head = MessageNodeAllocate((bj*)((nint)self + 8), 1u);
-        MessageNodePtrConstruct((bk*)((nint)self + 12), MessageNodeNext(head), &head);
-        MessageNodePtrConstruct((bk*)((nint)self + 12), MessageNodePrev(head), &head);
-        *((bg._Node**)((nint)self + 20)) = head;
+        var head = MessageNodeAllocate((MessageNodeAllocator*)((nint)self + 8), 1u);
+        MessageNodePtrConstruct((MessageNodePtrAllocator*)((nint)self + 12), MessageNodeNext(head), &head);
+        MessageNodePtrConstruct((MessageNodePtrAllocator*)((nint)self + 12), MessageNodePrev(head), &head);
+        *((MessageListNod._Node**)((nint)self + 20)) = head;
         *((int*)((nint)self + 24)) = 0;
     }
 
-    unsafe internal static void HandlerListConstruct(cy* self)
+    unsafe internal static void HandlerListConstruct(HandlerList* self)
     {
-        var aux = AuxContAllocate((bi*)((nint)self + 4), 1u);
+        var aux = AuxContAllocate((AuxContAllocator*)((nint)self + 4), 1u);
         AuxContInit(aux, (_Container_base_aux*)self);
         *((_Aux_cont**)self) = aux;
-        var head = HandlerNodeAllocate((dh*)((nint)self + 8), 1u);
-        HandlerNodePtrConstruct((di*)((nint)self + 12), HandlerNodeNext(head), &head);
-        HandlerNodePtrConstruct((di*)((nint)self + 12), HandlerNodePrev(head), &head);
-        *((df._Node**)((nint)self + 20)) = head;
+        var head = HandlerNodeAllocate((HandlerNodeAllocator*)((nint)self + 8), 1u);
+        HandlerNodePtrConstruct((HandlerNodePtrAllocator*)((nint)self + 12), HandlerNodeNext(head), &head);
+        HandlerNodePtrConstruct((HandlerNodePtrAllocator*)((nint)self + 12), HandlerNodePrev(head), &head);
+        *((HandlerListNod._Node**)((nint)self + 20)) = head;
         *((int*)((nint)self + 24)) = 0;
     }
 
-    unsafe internal static void HandlerListPushBack(cy* self, EventHandler* pHandler)
+    unsafe internal static void HandlerListPushBack(HandlerList* self, EventHandler* pHandler)
     {
-        var head = *((df._Node**)((nint)self + 20));
-        var node = HandlerNodeAllocate((dh*)((nint)self + 8), 1u);
-        HandlerAllocatorConstruct((dc*)((nint)self + 16), HandlerNodeValue(node), &pHandler);
-        HandlerNodePtrConstruct((di*)((nint)self + 12), HandlerNodeNext(node), &head);
-        HandlerNodePtrConstruct((di*)((nint)self + 12), HandlerNodePrev(node), HandlerNodePrev(head));
+        var head = *((HandlerListNod._Node**)((nint)self + 20));
+        var node = HandlerNodeAllocate((HandlerNodeAllocator*)((nint)self + 8), 1u);
+        HandlerAllocatorConstruct((HandlerAllocator*)((nint)self + 16), HandlerNodeValue(node), &pHandler);
+        HandlerNodePtrConstruct((HandlerNodePtrAllocator*)((nint)self + 12), HandlerNodeNext(node), &head);
+        HandlerNodePtrConstruct((HandlerNodePtrAllocator*)((nint)self + 12), HandlerNodePrev(node), HandlerNodePrev(head));
         *HandlerNodeNext(*HandlerNodePrev(head)) = node;
         *HandlerNodePrev(head) = node;
         *((int*)((nint)self + 24)) = *((int*)((nint)self + 24)) + 1;
     }
 
     /// <summary>push_back on the queue's message list at +4.</summary>
-    unsafe internal static void QueuePushBack(bb* self, CbmBookmarkBase.Message* message)
+    unsafe internal static void QueuePushBack(MessageQueue* self, CbmBookmarkBase.Message* message)
     {
-        var list = (bd*)((nint)self + 4);
-        var head = *((bg._Node**)((nint)list + 20));
-        var node = MessageNodeAllocate((bj*)((nint)list + 8), 1u);
-        MessageAllocatorConstruct((db*)((nint)list + 16), MessageNodeValue(node), &message);
-        MessageNodePtrConstruct((bk*)((nint)list + 12), MessageNodeNext(node), &head);
-        MessageNodePtrConstruct((bk*)((nint)list + 12), MessageNodePrev(node), MessageNodePrev(head));
+        var list = (MessageList*)((nint)self + 4);
+        var head = *((MessageListNod._Node**)((nint)list + 20));
+        var node = MessageNodeAllocate((MessageNodeAllocator*)((nint)list + 8), 1u);
+        MessageAllocatorConstruct((MessageAllocator*)((nint)list + 16), MessageNodeValue(node), &message);
+        MessageNodePtrConstruct((MessageNodePtrAllocator*)((nint)list + 12), MessageNodeNext(node), &head);
+        MessageNodePtrConstruct((MessageNodePtrAllocator*)((nint)list + 12), MessageNodePrev(node), MessageNodePrev(head));
         *MessageNodeNext(*MessageNodePrev(head)) = node;
         *MessageNodePrev(head) = node;
         *((int*)((nint)list + 24)) = *((int*)((nint)list + 24)) + 1;
     }
 
     /// <summary>front: the first message of the list.</summary>
-    unsafe internal static CbmBookmarkBase.Message** MessageListFront(bd* self)
+    unsafe internal static CbmBookmarkBase.Message** MessageListFront(MessageList* self)
     {
         var iterator = stackalloc byte[8];
-        return MessageIteratorValue(MessageListBegin(self, (bd.cx*)iterator));
+        return MessageIteratorValue(MessageListBegin(self, (MessageList.Iterator*)iterator));
     }
 
     /// <summary>pop_front: unlinks and frees the first node.</summary>
-    unsafe internal static void MessageListPopFront(bd* self)
+    unsafe internal static void MessageListPopFront(MessageList* self)
     {
-        var head = *((bg._Node**)((nint)self + 20));
+        var head = *((MessageListNod._Node**)((nint)self + 20));
         var node = *MessageNodeNext(head);
         if (node == head)
         {
@@ -413,8 +412,8 @@ internal unsafe partial class Module1
 
         *MessageNodeNext(head) = *MessageNodeNext(node);
         *MessageNodePrev(*MessageNodeNext(node)) = head;
-        MessageNodeDestroy((bj*)((nint)self + 8), node);
-        MessageNodeDeallocate((bj*)((nint)self + 8), node, 1u);
+        MessageNodeDestroy((MessageNodeAllocator*)((nint)self + 8), node);
+        MessageNodeDeallocate((MessageNodeAllocator*)((nint)self + 8), node, 1u);
         *((int*)((nint)self + 24)) = *((int*)((nint)self + 24)) - 1;
     }
 
@@ -425,27 +424,27 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Frees the message list's _Aux_cont.</summary>
-    unsafe internal static void MessageListAuxDestroy(bh* self)
+    unsafe internal static void MessageListAuxDestroy(MessageListAux* self)
     {
-        AuxContDeallocate((bi*)((nint)self + 4), *((_Aux_cont**)self), 1u);
+        AuxContDeallocate((AuxContAllocator*)((nint)self + 4), *((_Aux_cont**)self), 1u);
         *((int*)self) = 0;
     }
 
     /// <summary>Frees the handler list's _Aux_cont.</summary>
-    unsafe internal static void HandlerListAuxDestroy(dg* self)
+    unsafe internal static void HandlerListAuxDestroy(HandlerListAux* self)
     {
-        AuxContDeallocate((bi*)((nint)self + 4), *((_Aux_cont**)self), 1u);
+        AuxContDeallocate((AuxContAllocator*)((nint)self + 4), *((_Aux_cont**)self), 1u);
         *((int*)self) = 0;
     }
 
-    unsafe internal static bg._Node* AllocateMessageNodes(uint _Count, int __unnamed001)
+    unsafe internal static MessageListNod._Node* AllocateMessageNodes(uint _Count, int __unnamed001)
     {
-        return (bg._Node*)@new(_Count * (uint)sizeof(bg._Node));
+        return (MessageListNod._Node*)@new(_Count * (uint)sizeof(MessageListNod._Node));
     }
 
-    unsafe internal static df._Node* AllocateHandlerNodes(uint _Count, int __unnamed001)
+    unsafe internal static HandlerListNod._Node* AllocateHandlerNodes(uint _Count, int __unnamed001)
     {
-        return (df._Node*)@new(_Count * (uint)sizeof(df._Node));
+        return (HandlerListNod._Node*)@new(_Count * (uint)sizeof(HandlerListNod._Node));
     }
 
     unsafe internal static _Aux_cont* AllocateAuxConts(uint _Count, int __unnamed001)
@@ -453,9 +452,9 @@ internal unsafe partial class Module1
         return (_Aux_cont*)@new(_Count * (uint)sizeof(_Aux_cont));
     }
 
-    unsafe internal static k._Node* AllocateDeviceNodes(uint _Count, int __unnamed001)
+    unsafe internal static DeviceListNod._Node* AllocateDeviceNodes(uint _Count, int __unnamed001)
     {
-        return (k._Node*)@new(_Count * (uint)sizeof(k._Node));
+        return (DeviceListNod._Node*)@new(_Count * (uint)sizeof(DeviceListNod._Node));
     }
 
     /// <summary>Copy-constructs a device info in place.</summary>

@@ -9,22 +9,20 @@ using System.Runtime.ConstrainedExecution;
 using System.Threading;
 using System.Xml.XPath;
 using std;
-using a;
-using b;
 
 internal unsafe partial class Module1
 {
     [DllImport("qsr", EntryPoint = "StringAssign", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-    unsafe public static extern j* StringAssign(j* p0, j* p1);
+    unsafe public static extern basic_string* StringAssign(basic_string* p0, basic_string* p1);
 
     [DllImport("qsr", EntryPoint = "StringDestroy", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-    unsafe public static extern void StringDestroy(j* p0);
+    unsafe public static extern void StringDestroy(basic_string* p0);
 
     [DllImport("qsr", EntryPoint = "StringAssign", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-    unsafe public static extern j* StringAssign(j* p0, sbyte* p1);
+    unsafe public static extern basic_string* StringAssign(basic_string* p0, sbyte* p1);
 
     [DllImport("qsr", EntryPoint = "new", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1633,82 +1631,82 @@ internal unsafe partial class Module1
         return sResult;
     }
 
-    unsafe internal static f.h* DeviceListEnd(f* self, f.h* iterator)
+    unsafe internal static DeviceList.Iterator* DeviceListEnd(DeviceList* self, DeviceList.Iterator* iterator)
     {
-        DeviceIteratorInit(iterator, *((k._Node**)((nint)self + 20)), self);
-        f.h* result = iterator;
+        DeviceIteratorInit(iterator, *((DeviceListNod._Node**)((nint)self + 20)), self);
+        DeviceList.Iterator* result = iterator;
         return result;
     }
 
-    unsafe internal static k._Node** DeviceNodeNext(k._Node* _Pnode)
+    unsafe internal static DeviceListNod._Node** DeviceNodeNext(DeviceListNod._Node* _Pnode)
     {
-        k._Node** pTemp = (k._Node**)_Pnode;
+        DeviceListNod._Node** pTemp = (DeviceListNod._Node**)_Pnode;
         return pTemp;
     }
 
-    unsafe internal static k._Node** DeviceNodePrev(k._Node* _Pnode)
+    unsafe internal static DeviceListNod._Node** DeviceNodePrev(DeviceListNod._Node* _Pnode)
     {
-        k._Node** pTemp = (k._Node**)((nint)_Pnode + 4);
+        DeviceListNod._Node** pTemp = (DeviceListNod._Node**)((nint)_Pnode + 4);
         return pTemp;
     }
 
-    unsafe internal static f.h* DeviceIteratorInit(f.h* self, k._Node* _Pnode, f* _Plist)
+    unsafe internal static DeviceList.Iterator* DeviceIteratorInit(DeviceList.Iterator* self, DeviceListNod._Node* _Pnode, DeviceList* _Plist)
     {
-        DeviceConstIteratorInit((f.g*)self, _Pnode, _Plist);
+        DeviceConstIteratorInit((DeviceList.ConstIterator*)self, _Pnode, _Plist);
         return self;
     }
 
-    unsafe internal static k._Node* DeviceIteratorNode(f.g* self)
+    unsafe internal static DeviceListNod._Node* DeviceIteratorNode(DeviceList.ConstIterator* self)
     {
-        k._Node* pResult = *((k._Node**)((nint)self + 4));
+        DeviceListNod._Node* pResult = *((DeviceListNod._Node**)((nint)self + 4));
         return pResult;
     }
 
-    unsafe internal static s_QS_DeviceInfo* DeviceNodeValue(k._Node* _Pnode)
+    unsafe internal static s_QS_DeviceInfo* DeviceNodeValue(DeviceListNod._Node* _Pnode)
     {
         s_QS_DeviceInfo* temp = (s_QS_DeviceInfo*)((nint)_Pnode + 8);
         return temp;
     }
 
-    unsafe internal static uint DeviceListMaxSize(f* self)
+    unsafe internal static uint DeviceListMaxSize(DeviceList* self)
     {
         // The cap comes from the allocator stored at offset 16 of the list.
-        uint maxSize = DeviceAllocatorMaxSize((l*)((nint)self + 16));
+        uint maxSize = DeviceAllocatorMaxSize((DeviceAllocator*)((nint)self + 16));
         return maxSize;
     }
 
-    unsafe internal static void DeviceAllocatorConstruct(l* self, s_QS_DeviceInfo* _Ptr, s_QS_DeviceInfo* _Val)
+    unsafe internal static void DeviceAllocatorConstruct(DeviceAllocator* self, s_QS_DeviceInfo* _Ptr, s_QS_DeviceInfo* _Val)
     {
         ConstructDeviceInfo(_Ptr, _Val);
     }
 
-    unsafe internal static void DeviceNodeDeallocate(q* self, k._Node* _Ptr, uint __unnamed001)
+    unsafe internal static void DeviceNodeDeallocate(DeviceNodeAllocator* self, DeviceListNod._Node* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
     }
 
-    unsafe internal static k._Node* DeviceNodeAllocate(q* self, uint _Count)
+    unsafe internal static DeviceListNod._Node* DeviceNodeAllocate(DeviceNodeAllocator* self, uint _Count)
     {
-        k._Node* retAddr = AllocateDeviceNodes(_Count, 0);
+        DeviceListNod._Node* retAddr = AllocateDeviceNodes(_Count, 0);
         return retAddr;
     }
 
-    unsafe internal static void DeviceNodePtrAllocatorConstruct(r* self, k._Node** _Ptr, k._Node** _Val)
+    unsafe internal static void DeviceNodePtrAllocatorConstruct(DeviceNodePtrAllocator* self, DeviceListNod._Node** _Ptr, DeviceListNod._Node** _Val)
     {
         ConstructDeviceNodePtr(_Ptr, _Val);
     }
 
-    unsafe internal static void DeviceNodePtrAllocatorDestroy(r* self, k._Node** _Ptr)
+    unsafe internal static void DeviceNodePtrAllocatorDestroy(DeviceNodePtrAllocator* self, DeviceListNod._Node** _Ptr)
     {
         DestroyDeviceNodePtr(_Ptr);
     }
 
-    unsafe internal static f.g* DeviceConstIteratorInit(f.g* self, k._Node* _Pnode, f* _Plist)
+    unsafe internal static DeviceList.ConstIterator* DeviceConstIteratorInit(DeviceList.ConstIterator* self, DeviceListNod._Node* _Pnode, DeviceList* _Plist)
     {
         // The container word is cleared before the node is stored, so an iterator built with a
         // null list stays unbound after the invalid-parameter report.
-        DeviceIteratorBaseInit((s*)self);
-        *((k._Node**)((nint)self + 4)) = _Pnode;
+        DeviceIteratorBaseInit((DeviceIteratorBase*)self);
+        *((DeviceListNod._Node**)((nint)self + 4)) = _Pnode;
         if (_Plist == null)
         {
             _invalid_parameter_noinfo();
@@ -1718,19 +1716,19 @@ internal unsafe partial class Module1
         return self;
     }
 
-    unsafe internal static s* DeviceIteratorBaseInit(s* self)
+    unsafe internal static DeviceIteratorBase* DeviceIteratorBaseInit(DeviceIteratorBase* self)
     {
-        DeviceIteratorAuxInit((u*)self);
+        DeviceIteratorAuxInit((DeviceIteratorAux*)self);
         return self;
     }
 
-    unsafe internal static u* DeviceIteratorAuxInit(u* self)
+    unsafe internal static DeviceIteratorAux* DeviceIteratorAuxInit(DeviceIteratorAux* self)
     {
         IteratorBaseClear((_Iterator_base_aux*)self);
         return self;
     }
 
-    unsafe internal static uint DeviceAllocatorMaxSize(l* self)
+    unsafe internal static uint DeviceAllocatorMaxSize(DeviceAllocator* self)
     {
         uint temp = 8073246U;
         uint temp2;
@@ -1747,13 +1745,13 @@ internal unsafe partial class Module1
         return result;
     }
 
-    unsafe internal static void ConstructDeviceNodePtr(k._Node** _Ptr, k._Node** _Val)
+    unsafe internal static void ConstructDeviceNodePtr(DeviceListNod._Node** _Ptr, DeviceListNod._Node** _Val)
     {
-        k._Node** temp;
+        DeviceListNod._Node** temp;
 
         var _Where = (void*)_Ptr;
         // Builds the pointer in the caller's storage, so nothing new is allocated here.
-        temp = (k._Node**)@new((uint)4, (void*)_Where);
+        temp = (DeviceListNod._Node**)@new((uint)4, (void*)_Where);
 
         if (temp != null)
         {
@@ -1761,7 +1759,7 @@ internal unsafe partial class Module1
         }
     }
 
-    unsafe internal static void DestroyDeviceNodePtr(k._Node** _Ptr)
+    unsafe internal static void DestroyDeviceNodePtr(DeviceListNod._Node** _Ptr)
     {
         return;
     }
@@ -1833,14 +1831,14 @@ internal unsafe partial class Module1
 
     unsafe internal static void InitializeDefaultDomain(LanguageSupport* self)
     {
-        MessageRootSet((ai*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        MessageRootSet((MessageRoot*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         rr();
     }
 
     [DebuggerStepThrough]
     unsafe internal static void RegisterUnloadEvents(LanguageSupport* self)
     {
-        MessageRootSet((ai*)self, "The C++ module failed to load during registration for the unload events.\n");
+        MessageRootSet((MessageRoot*)self, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new System.EventHandler(OnDomainUnload));
     }
 
@@ -1919,7 +1917,7 @@ internal unsafe partial class Module1
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            MessageRootSet((ai*)self, "The C++ module failed to load.\n");
+            MessageRootSet((MessageRoot*)self, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -1943,7 +1941,7 @@ internal unsafe partial class Module1
 
             // The text passed here is the last message stored in the message root, so it names the
             // stage that failed.
-            ThrowModuleLoadException(MessageRootGet((ai*)self), innerException);
+            ThrowModuleLoadException(MessageRootGet((MessageRoot*)self), innerException);
         }
         catch
         {
@@ -1952,23 +1950,23 @@ internal unsafe partial class Module1
                 CleanupAfterFailedLoad(self, null);
             }
 
-            ThrowModuleLoadException(MessageRootGet((ai*)self), null);
+            ThrowModuleLoadException(MessageRootGet((MessageRoot*)self), null);
         }
     }
 
     unsafe internal static LanguageSupport* LanguageSupportConstruct(LanguageSupport* self)
     {
-        MessageRootCreate((ai*)self);
+        MessageRootCreate((MessageRoot*)self);
         return self;
     }
 
     unsafe internal static void LanguageSupportDestroy(LanguageSupport* self)
     {
-        MessageRootFree((ai*)self);
+        MessageRootFree((MessageRoot*)self);
     }
 
     [DebuggerStepThrough]
-    unsafe internal static ai* MessageRootCreate(ai* self)
+    unsafe internal static MessageRoot* MessageRootCreate(MessageRoot* self)
     {
         // Allocates a handle that has no target yet. Its address is kept in the first word of
         // self, and MessageRootSet fills in the message later.
@@ -1979,7 +1977,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough]
-    unsafe internal static void MessageRootFree(ai* self)
+    unsafe internal static void MessageRootFree(MessageRoot* self)
     {
         // Rebuilds the handle from the stored word and frees it, then zeros the word so that a
         // stale handle cannot be used again.
@@ -1992,7 +1990,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough]
-    unsafe internal static ai* MessageRootSet(ai* self, string message)
+    unsafe internal static MessageRoot* MessageRootSet(MessageRoot* self, string message)
     {
         var _intPtrTemp = new IntPtr(*((int*)self));
 
@@ -2001,7 +1999,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    unsafe internal static string MessageRootGet(ai* self)
+    unsafe internal static string MessageRootGet(MessageRoot* self)
     {
         var _intPtrTemp = new IntPtr(*((int*)self));
 
@@ -2104,7 +2102,7 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static ModuleHandle GetThisModuleHandle()
     {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(ThisModule).Module.ModuleHandle;
     }
 
     [DebuggerStepThrough]
@@ -2135,7 +2133,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough]
-    unsafe internal static bc* ServiceRootCreate(bc* self)
+    unsafe internal static ServiceRoot* ServiceRootCreate(ServiceRoot* self)
     {
         // Same pattern as MessageRootCreate, used to hold the service object. ServiceRootFree must
         // be called exactly once to release the handle.
@@ -2146,7 +2144,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough]
-    unsafe internal static void ServiceRootFree(bc* self)
+    unsafe internal static void ServiceRootFree(ServiceRoot* self)
     {
         var _intPtrTemp = new IntPtr(*((int*)self));
 
@@ -2157,7 +2155,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough]
-    unsafe internal static bc* ServiceRootSet(bc* self, Zalledor.ZalledorService service)
+    unsafe internal static ServiceRoot* ServiceRootSet(ServiceRoot* self, Zalledor.ZalledorService service)
     {
         var _intPtrTemp = new IntPtr(*((int*)self));
 
@@ -2166,7 +2164,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    unsafe internal static Zalledor.ZalledorService ServiceRootGet(bc* self)
+    unsafe internal static Zalledor.ZalledorService ServiceRootGet(ServiceRoot* self)
     {
         var _intPtrTemp = new IntPtr(*((int*)self));
 
@@ -2345,7 +2343,7 @@ internal unsafe partial class Module1
     /// when the lock is not acquired within 10 seconds or when the list is empty, so a null result
     /// does not mean the queue is empty.
     /// </summary>
-    unsafe internal static CbmBookmarkBase.Message* QueuePop(bb* self)
+    unsafe internal static CbmBookmarkBase.Message* QueuePop(MessageQueue* self)
     {
         CbmBookmarkBase.Message* result;
 
@@ -2353,7 +2351,7 @@ internal unsafe partial class Module1
         {
             result = null;
         }
-        else if (MessageListSize((bd*)((nint)self + 4)) == 0)
+        else if (MessageListSize((MessageList*)((nint)self + 4)) == 0)
         {
             // The lock must be released on the empty path too. Otherwise every later Push, Pop and
             // Clear waits out its 10-second timeout and fails.
@@ -2364,8 +2362,8 @@ internal unsafe partial class Module1
         {
             // Reads the front element before MessageListPopFront removes it. The node storage goes
             // away with the removal, so reading it afterwards would use freed memory.
-            var result2 = *((CbmBookmarkBase.Message**)MessageListFront((bd*)((nint)self + 4)));
-            MessageListPopFront((bd*)((nint)self + 4));
+            var result2 = *((CbmBookmarkBase.Message**)MessageListFront((MessageList*)((nint)self + 4)));
+            MessageListPopFront((MessageList*)((nint)self + 4));
             SetEvent(*((void**)((nint)self + 32)));
             result = result2;
         }
@@ -2378,7 +2376,7 @@ internal unsafe partial class Module1
     /// within 10 seconds, and in that case the message is not queued and still belongs to the
     /// caller.
     /// </summary>
-    unsafe internal static bool QueuePush(bb* self, CbmBookmarkBase.Message* message)
+    unsafe internal static bool QueuePush(MessageQueue* self, CbmBookmarkBase.Message* message)
     {
         bool result;
 
@@ -2400,7 +2398,7 @@ internal unsafe partial class Module1
     /// Empties the list under the queue lock. Returns false if the lock times out, in which case
     /// nothing is removed.
     /// </summary>
-    unsafe internal static bool QueueClear(bb* self)
+    unsafe internal static bool QueueClear(MessageQueue* self)
     {
         bool result;
 
@@ -2410,7 +2408,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            MessageListClear((bd*)((nint)self + 4));
+            MessageListClear((MessageList*)((nint)self + 4));
             SetEvent(*((void**)((nint)self + 32)));
             result = true;
         }
@@ -2418,18 +2416,18 @@ internal unsafe partial class Module1
         return result;
     }
 
-    unsafe internal static bd.cx* MessageListBegin(bd* self, bd.cx* iterator)
+    unsafe internal static MessageList.Iterator* MessageListBegin(MessageList* self, MessageList.Iterator* iterator)
     {
         // Begin is the node that follows the sentinel. For an empty list that node is the sentinel
         // itself, so begin equals end.
-        MessageIteratorInit(iterator, *MessageNodeNext(*((bg._Node**)((nint)self + 20))), self);
+        MessageIteratorInit(iterator, *MessageNodeNext(*((MessageListNod._Node**)((nint)self + 20))), self);
         var result = iterator;
         return result;
     }
 
-    unsafe internal static bd.cx* MessageListEnd(bd* self, bd.cx* iterator)
+    unsafe internal static MessageList.Iterator* MessageListEnd(MessageList* self, MessageList.Iterator* iterator)
     {
-        MessageIteratorInit(iterator, *((bg._Node**)((nint)self + 20)), self);
+        MessageIteratorInit(iterator, *((MessageListNod._Node**)((nint)self + 20)), self);
         var result = iterator;
         return result;
     }
@@ -2439,40 +2437,40 @@ internal unsafe partial class Module1
     /// at offset 24 is set to 0. The saved chain is then freed. Because the list is already empty
     /// and consistent before any node is freed, nothing reachable from it points at freed memory.
     /// </summary>
-    unsafe internal static void MessageListClear(bd* self)
+    unsafe internal static void MessageListClear(MessageList* self)
     {
-        bg._Node* temp = *MessageNodeNext(*((bg._Node**)((nint)self + 20)));
+        MessageListNod._Node* temp = *MessageNodeNext(*((MessageListNod._Node**)((nint)self + 20)));
 
-        *MessageNodeNext(*((bg._Node**)((nint)self + 20))) = *((bg._Node**)((nint)self + 20));
-        *MessageNodePrev(*((bg._Node**)((nint)self + 20))) = *((bg._Node**)((nint)self + 20));
+        *MessageNodeNext(*((MessageListNod._Node**)((nint)self + 20))) = *((MessageListNod._Node**)((nint)self + 20));
+        *MessageNodePrev(*((MessageListNod._Node**)((nint)self + 20))) = *((MessageListNod._Node**)((nint)self + 20));
         *((int*)((nint)self + 24)) = 0;
 
         // Walks the saved chain until it comes back round to the sentinel. The sentinel itself is
         // kept, since only Tidy frees it.
-        while (temp != *((bg._Node**)((nint)self + 20)))
+        while (temp != *((MessageListNod._Node**)((nint)self + 20)))
         {
-            bg._Node* temp2 = *MessageNodeNext(temp);
-            MessageNodeDestroy((bj*)((nint)self + 8), temp);
-            MessageNodeDeallocate((bj*)((nint)self + 8), temp, 1u);
+            MessageListNod._Node* temp2 = *MessageNodeNext(temp);
+            MessageNodeDestroy((MessageNodeAllocator*)((nint)self + 8), temp);
+            MessageNodeDeallocate((MessageNodeAllocator*)((nint)self + 8), temp, 1u);
             temp = temp2;
         }
     }
 
-    unsafe internal static cy.da* HandlerListBegin(cy* self, cy.da* iterator)
+    unsafe internal static HandlerList.Iterator* HandlerListBegin(HandlerList* self, HandlerList.Iterator* iterator)
     {
-        HandlerIteratorInit(iterator, *HandlerNodeNext(*((df._Node**)((nint)self + 20))), self);
+        HandlerIteratorInit(iterator, *HandlerNodeNext(*((HandlerListNod._Node**)((nint)self + 20))), self);
         var result = iterator;
         return result;
     }
 
-    unsafe internal static cy.da* HandlerListEnd(cy* self, cy.da* iterator)
+    unsafe internal static HandlerList.Iterator* HandlerListEnd(HandlerList* self, HandlerList.Iterator* iterator)
     {
-        HandlerIteratorInit(iterator, *((df._Node**)((nint)self + 20)), self);
+        HandlerIteratorInit(iterator, *((HandlerListNod._Node**)((nint)self + 20)), self);
         var result = iterator;
         return result;
     }
 
-    unsafe internal static uint HandlerListSize(cy* self)
+    unsafe internal static uint HandlerListSize(HandlerList* self)
     {
         var result = (uint)(*((int*)((nint)self + 24)));
         return result;
@@ -2482,24 +2480,24 @@ internal unsafe partial class Module1
     /// Same ordering as MessageListClear: the list is reset to an empty ring before the old handler
     /// nodes are destroyed and freed.
     /// </summary>
-    unsafe internal static void HandlerListClear(cy* self)
+    unsafe internal static void HandlerListClear(HandlerList* self)
     {
-        df._Node* temp = *HandlerNodeNext(*((df._Node**)((nint)self + 20)));
+        HandlerListNod._Node* temp = *HandlerNodeNext(*((HandlerListNod._Node**)((nint)self + 20)));
 
-        *HandlerNodeNext(*((df._Node**)((nint)self + 20))) = *((df._Node**)((nint)self + 20));
-        *HandlerNodePrev(*((df._Node**)((nint)self + 20))) = *((df._Node**)((nint)self + 20));
+        *HandlerNodeNext(*((HandlerListNod._Node**)((nint)self + 20))) = *((HandlerListNod._Node**)((nint)self + 20));
+        *HandlerNodePrev(*((HandlerListNod._Node**)((nint)self + 20))) = *((HandlerListNod._Node**)((nint)self + 20));
         *((int*)((nint)self + 24)) = 0;
 
-        while (temp != *((df._Node**)((nint)self + 20)))
+        while (temp != *((HandlerListNod._Node**)((nint)self + 20)))
         {
-            df._Node* temp2 = *HandlerNodeNext(temp);
-            HandlerNodeDestroy((dh*)((nint)self + 8), temp);
-            HandlerNodeDeallocate((dh*)((nint)self + 8), temp, 1u);
+            HandlerListNod._Node* temp2 = *HandlerNodeNext(temp);
+            HandlerNodeDestroy((HandlerNodeAllocator*)((nint)self + 8), temp);
+            HandlerNodeDeallocate((HandlerNodeAllocator*)((nint)self + 8), temp, 1u);
             temp = temp2;
         }
     }
 
-    unsafe internal static EventHandler** HandlerIteratorDeref(cy.cz* self)
+    unsafe internal static EventHandler** HandlerIteratorDeref(HandlerList.ConstIterator* self)
     {
         if (!IteratorHasContainer((_Iterator_base_aux*)self))
         {
@@ -2514,17 +2512,17 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        var result = HandlerNodeValue(*((df._Node**)((nint)self + 4)));
+        var result = HandlerNodeValue(*((HandlerListNod._Node**)((nint)self + 4)));
         return result;
     }
 
-    unsafe internal static bool HandlerIteratorNotEqual(cy.cz* self, cy.cz* _Right)
+    unsafe internal static bool HandlerIteratorNotEqual(HandlerList.ConstIterator* self, HandlerList.ConstIterator* _Right)
     {
         bool result = !HandlerIteratorEqual(self, _Right);
         return result;
     }
 
-    unsafe internal static CbmBookmarkBase.Message** MessageIteratorDeref(bd.cw* self)
+    unsafe internal static CbmBookmarkBase.Message** MessageIteratorDeref(MessageList.ConstIterator* self)
     {
         if (!IteratorHasContainer((_Iterator_base_aux*)self))
         {
@@ -2539,11 +2537,11 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        var result = MessageNodeValue(*((bg._Node**)((nint)self + 4)));
+        var result = MessageNodeValue(*((MessageListNod._Node**)((nint)self + 4)));
         return result;
     }
 
-    unsafe internal static bd.cw* MessageIteratorIncrement(bd.cw* self)
+    unsafe internal static MessageList.ConstIterator* MessageIteratorIncrement(MessageList.ConstIterator* self)
     {
         if (!IteratorHasContainer((_Iterator_base_aux*)self))
         {
@@ -2557,51 +2555,51 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        *((bg._Node**)((nint)self + 4)) = *MessageNodeNext(*((bg._Node**)((nint)self + 4)));
+        *((MessageListNod._Node**)((nint)self + 4)) = *MessageNodeNext(*((MessageListNod._Node**)((nint)self + 4)));
 
         var result = self;
         return result;
     }
 
-    unsafe internal static bool MessageIteratorNotEqual(bd.cw* self, bd.cw* _Right)
+    unsafe internal static bool MessageIteratorNotEqual(MessageList.ConstIterator* self, MessageList.ConstIterator* _Right)
     {
         bool result = !MessageIteratorEqual(self, _Right);
         return result;
     }
 
-    unsafe internal static void MessageListDestroy(be* self)
+    unsafe internal static void MessageListDestroy(MessageListBase* self)
     {
-        MessageListValDestroy((bf*)self);
+        MessageListValDestroy((MessageListVal*)self);
         return;
     }
 
-    unsafe internal static void HandlerListDestroy(dd* self)
+    unsafe internal static void HandlerListDestroy(HandlerListBase* self)
     {
-        HandlerListValDestroy((de*)self);
+        HandlerListValDestroy((HandlerListVal*)self);
         return;
     }
 
-    unsafe internal static void MessageListValDestroy(bf* self)
+    unsafe internal static void MessageListValDestroy(MessageListVal* self)
     {
-        MessageListNodDestroy((bg*)self);
+        MessageListNodDestroy((MessageListNod*)self);
         return;
     }
 
-    unsafe internal static void HandlerListValDestroy(de* self)
+    unsafe internal static void HandlerListValDestroy(HandlerListVal* self)
     {
-        HandlerListNodDestroy((df*)self);
+        HandlerListNodDestroy((HandlerListNod*)self);
         return;
     }
 
-    unsafe internal static void MessageListNodDestroy(bg* self)
+    unsafe internal static void MessageListNodDestroy(MessageListNod* self)
     {
-        MessageListAuxDestroy((bh*)self);
+        MessageListAuxDestroy((MessageListAux*)self);
         return;
     }
 
-    unsafe internal static void HandlerListNodDestroy(df* self)
+    unsafe internal static void HandlerListNodDestroy(HandlerListNod* self)
     {
-        HandlerListAuxDestroy((dg*)self);
+        HandlerListAuxDestroy((HandlerListAux*)self);
         return;
     }
 
@@ -2609,25 +2607,25 @@ internal unsafe partial class Module1
     /// Node layout: the next pointer at offset 0, the previous pointer at offset 4, and the value
     /// from offset 8.
     /// </summary>
-    unsafe internal static bg._Node** MessageNodeNext(bg._Node* _Pnode)
+    unsafe internal static MessageListNod._Node** MessageNodeNext(MessageListNod._Node* _Pnode)
     {
-        bg._Node** temp = (bg._Node**)_Pnode;
+        MessageListNod._Node** temp = (MessageListNod._Node**)_Pnode;
         return temp;
     }
 
-    unsafe internal static bg._Node** MessageNodePrev(bg._Node* _Pnode)
+    unsafe internal static MessageListNod._Node** MessageNodePrev(MessageListNod._Node* _Pnode)
     {
-        bg._Node** temp = (bg._Node**)((nint)_Pnode + 4);
+        MessageListNod._Node** temp = (MessageListNod._Node**)((nint)_Pnode + 4);
         return temp;
     }
 
-    unsafe internal static CbmBookmarkBase.Message** MessageNodeValue(bg._Node* _Pnode)
+    unsafe internal static CbmBookmarkBase.Message** MessageNodeValue(MessageListNod._Node* _Pnode)
     {
         CbmBookmarkBase.Message** temp = (CbmBookmarkBase.Message**)((nint)_Pnode + 8);
         return temp;
     }
 
-    unsafe internal static uint MessageListSize(bd* self)
+    unsafe internal static uint MessageListSize(MessageList* self)
     {
         var result = (uint)(*((int*)((nint)self + 24)));
         return result;
@@ -2637,53 +2635,53 @@ internal unsafe partial class Module1
     /// Clear must run first so that every element node is gone. Only then is the sentinel released
     /// and its slot zeroed, after which the list can no longer be used.
     /// </summary>
-    unsafe internal static void MessageListTidy(bd* self)
+    unsafe internal static void MessageListTidy(MessageList* self)
     {
         MessageListClear(self);
 
-        MessageNodePtrDestroy((bk*)((nint)self + 12), MessageNodeNext(*((bg._Node**)((nint)self + 20))));
-        MessageNodePtrDestroy((bk*)((nint)self + 12), MessageNodePrev(*((bg._Node**)((nint)self + 20))));
+        MessageNodePtrDestroy((MessageNodePtrAllocator*)((nint)self + 12), MessageNodeNext(*((MessageListNod._Node**)((nint)self + 20))));
+        MessageNodePtrDestroy((MessageNodePtrAllocator*)((nint)self + 12), MessageNodePrev(*((MessageListNod._Node**)((nint)self + 20))));
 
-        MessageNodeDeallocate((bj*)((nint)self + 8), *((bg._Node**)((nint)self + 20)), 1u);
+        MessageNodeDeallocate((MessageNodeAllocator*)((nint)self + 8), *((MessageListNod._Node**)((nint)self + 20)), 1u);
         *((int*)((nint)self + 20)) = 0;
     }
 
-    unsafe internal static db* MessageAllocatorInit(db* self)
+    unsafe internal static MessageAllocator* MessageAllocatorInit(MessageAllocator* self)
     {
         return self;
     }
 
     [SpecialName]
-    unsafe internal static db* MessageAllocatorInit(db* self, db* other)
+    unsafe internal static MessageAllocator* MessageAllocatorInit(MessageAllocator* self, MessageAllocator* other)
     {
         return self;
     }
 
-    unsafe internal static void MessageNodeDeallocate(bj* self, bg._Node* _Ptr, uint __unnamed001)
+    unsafe internal static void MessageNodeDeallocate(MessageNodeAllocator* self, MessageListNod._Node* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
         return;
     }
 
-    unsafe internal static void MessageNodeDestroy(bj* self, bg._Node* _Ptr)
+    unsafe internal static void MessageNodeDestroy(MessageNodeAllocator* self, MessageListNod._Node* _Ptr)
     {
         DestroyMessageNodeValue(_Ptr);
         return;
     }
 
-    unsafe internal static df._Node** HandlerNodeNext(df._Node* _Pnode)
+    unsafe internal static HandlerListNod._Node** HandlerNodeNext(HandlerListNod._Node* _Pnode)
     {
-        df._Node** temp = (df._Node**)_Pnode;
+        HandlerListNod._Node** temp = (HandlerListNod._Node**)_Pnode;
         return temp;
     }
 
-    unsafe internal static df._Node** HandlerNodePrev(df._Node* _Pnode)
+    unsafe internal static HandlerListNod._Node** HandlerNodePrev(HandlerListNod._Node* _Pnode)
     {
-        df._Node** temp = (df._Node**)((nint)_Pnode + 4);
+        HandlerListNod._Node** temp = (HandlerListNod._Node**)((nint)_Pnode + 4);
         return temp;
     }
 
-    unsafe internal static EventHandler** HandlerNodeValue(df._Node* _Pnode)
+    unsafe internal static EventHandler** HandlerNodeValue(HandlerListNod._Node* _Pnode)
     {
         EventHandler** temp = (EventHandler**)((nint)_Pnode + 8);
         return temp;
@@ -2693,41 +2691,41 @@ internal unsafe partial class Module1
     /// Final teardown of the handler list. It runs in the same order as MessageListTidy: clear,
     /// then release the sentinel's links, then free the sentinel.
     /// </summary>
-    unsafe internal static void HandlerListTidy(cy* self)
+    unsafe internal static void HandlerListTidy(HandlerList* self)
     {
         HandlerListClear(self);
 
-        HandlerNodePtrDestroy((di*)((nint)self + 12), HandlerNodeNext(*((df._Node**)((nint)self + 20))));
-        HandlerNodePtrDestroy((di*)((nint)self + 12), HandlerNodePrev(*((df._Node**)((nint)self + 20))));
+        HandlerNodePtrDestroy((HandlerNodePtrAllocator*)((nint)self + 12), HandlerNodeNext(*((HandlerListNod._Node**)((nint)self + 20))));
+        HandlerNodePtrDestroy((HandlerNodePtrAllocator*)((nint)self + 12), HandlerNodePrev(*((HandlerListNod._Node**)((nint)self + 20))));
 
-        HandlerNodeDeallocate((dh*)((nint)self + 8), *((df._Node**)((nint)self + 20)), 1u);
+        HandlerNodeDeallocate((HandlerNodeAllocator*)((nint)self + 8), *((HandlerListNod._Node**)((nint)self + 20)), 1u);
         *((int*)((nint)self + 20)) = 0;
     }
 
-    unsafe internal static dc* HandlerAllocatorInit(dc* self)
+    unsafe internal static HandlerAllocator* HandlerAllocatorInit(HandlerAllocator* self)
     {
         return self;
     }
 
     [SpecialName]
-    unsafe internal static dc* HandlerAllocatorInit(dc* self, dc* other)
+    unsafe internal static HandlerAllocator* HandlerAllocatorInit(HandlerAllocator* self, HandlerAllocator* other)
     {
         return self;
     }
 
-    unsafe internal static void HandlerNodeDeallocate(dh* self, df._Node* _Ptr, uint __unnamed001)
+    unsafe internal static void HandlerNodeDeallocate(HandlerNodeAllocator* self, HandlerListNod._Node* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
         return;
     }
 
-    unsafe internal static void HandlerNodeDestroy(dh* self, df._Node* _Ptr)
+    unsafe internal static void HandlerNodeDestroy(HandlerNodeAllocator* self, HandlerListNod._Node* _Ptr)
     {
         DestroyHandlerNodeValue(_Ptr);
         return;
     }
 
-    unsafe internal static cy.cz* HandlerIteratorIncrement(cy.cz* self)
+    unsafe internal static HandlerList.ConstIterator* HandlerIteratorIncrement(HandlerList.ConstIterator* self)
     {
         if (!IteratorHasContainer((_Iterator_base_aux*)self))
         {
@@ -2740,13 +2738,13 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        *((df._Node**)((nint)self + 4)) = *HandlerNodeNext(*((df._Node**)((nint)self + 4)));
+        *((HandlerListNod._Node**)((nint)self + 4)) = *HandlerNodeNext(*((HandlerListNod._Node**)((nint)self + 4)));
 
         var result = self;
         return result;
     }
 
-    unsafe internal static bool HandlerIteratorEqual(cy.cz* self, cy.cz* _Right)
+    unsafe internal static bool HandlerIteratorEqual(HandlerList.ConstIterator* self, HandlerList.ConstIterator* _Right)
     {
         // Iterators can only be compared when both are bound to the same list. The first word of
         // each iterator holds its container, and IteratorSameContainer compares those.
@@ -2759,26 +2757,26 @@ internal unsafe partial class Module1
         return result;
     }
 
-    unsafe internal static cy.da* HandlerIteratorInit(cy.da* self, df._Node* _Pnode, cy* _Plist)
+    unsafe internal static HandlerList.Iterator* HandlerIteratorInit(HandlerList.Iterator* self, HandlerListNod._Node* _Pnode, HandlerList* _Plist)
     {
-        HandlerConstIteratorInit((cy.cz*)self, _Pnode, _Plist);
+        HandlerConstIteratorInit((HandlerList.ConstIterator*)self, _Pnode, _Plist);
         return self;
     }
 
-    unsafe internal static EventHandler** HandlerIteratorValue(cy.da* self)
+    unsafe internal static EventHandler** HandlerIteratorValue(HandlerList.Iterator* self)
     {
-        var result = HandlerIteratorDeref((cy.cz*)self);
+        var result = HandlerIteratorDeref((HandlerList.ConstIterator*)self);
         return result;
     }
 
-    unsafe internal static cy.da* HandlerIteratorNext(cy.da* self)
+    unsafe internal static HandlerList.Iterator* HandlerIteratorNext(HandlerList.Iterator* self)
     {
-        HandlerIteratorIncrement((cy.cz*)self);
+        HandlerIteratorIncrement((HandlerList.ConstIterator*)self);
         var result = self;
         return result;
     }
 
-    unsafe internal static bool MessageIteratorEqual(bd.cw* self, bd.cw* _Right)
+    unsafe internal static bool MessageIteratorEqual(MessageList.ConstIterator* self, MessageList.ConstIterator* _Right)
     {
         if (!IteratorHasContainer((_Iterator_base_aux*)self) || !IteratorSameContainer((_Iterator_base_aux*)self, (_Iterator_base_aux*)_Right))
         {
@@ -2789,75 +2787,75 @@ internal unsafe partial class Module1
         return result;
     }
 
-    unsafe internal static bd.cx* MessageIteratorInit(bd.cx* self, bg._Node* _Pnode, bd* _Plist)
+    unsafe internal static MessageList.Iterator* MessageIteratorInit(MessageList.Iterator* self, MessageListNod._Node* _Pnode, MessageList* _Plist)
     {
-        MessageConstIteratorInit((bd.cw*)self, _Pnode, _Plist);
+        MessageConstIteratorInit((MessageList.ConstIterator*)self, _Pnode, _Plist);
         var result = self;
         return result;
     }
 
-    unsafe internal static CbmBookmarkBase.Message** MessageIteratorValue(bd.cx* self)
+    unsafe internal static CbmBookmarkBase.Message** MessageIteratorValue(MessageList.Iterator* self)
     {
         CbmBookmarkBase.Message** retValue;
-        retValue = MessageIteratorDeref((bd.cw*)self);
+        retValue = MessageIteratorDeref((MessageList.ConstIterator*)self);
         return retValue;
     }
 
-    unsafe internal static bd.cx* MessageIteratorNext(bd.cx* self)
+    unsafe internal static MessageList.Iterator* MessageIteratorNext(MessageList.Iterator* self)
     {
-        MessageIteratorIncrement((bd.cw*)self);
+        MessageIteratorIncrement((MessageList.ConstIterator*)self);
         var result = self;
         return result;
     }
 
-    unsafe internal static void AuxContDeallocate(bi* self, _Aux_cont* _Ptr, uint __unnamed001)
+    unsafe internal static void AuxContDeallocate(AuxContAllocator* self, _Aux_cont* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
         return;
     }
 
-    unsafe internal static bg._Node* MessageNodeAllocate(bj* self, uint _Count)
+    unsafe internal static MessageListNod._Node* MessageNodeAllocate(MessageNodeAllocator* self, uint _Count)
     {
-        bg._Node* temp = AllocateMessageNodes(_Count, 0);
+        MessageListNod._Node* temp = AllocateMessageNodes(_Count, 0);
         var result = temp;
         return result;
     }
 
-    unsafe internal static void MessageNodePtrConstruct(bk* self, bg._Node** _Ptr, bg._Node** _Val)
+    unsafe internal static void MessageNodePtrConstruct(MessageNodePtrAllocator* self, MessageListNod._Node** _Ptr, MessageListNod._Node** _Val)
     {
         ConstructMessageNodePtr(_Ptr, _Val);
         return;
     }
 
-    unsafe internal static void MessageNodePtrDestroy(bk* self, bg._Node** _Ptr)
+    unsafe internal static void MessageNodePtrDestroy(MessageNodePtrAllocator* self, MessageListNod._Node** _Ptr)
     {
         DestroyMessageNodePtr(_Ptr);
         return;
     }
 
-    unsafe internal static df._Node* HandlerNodeAllocate(dh* self, uint _Count)
+    unsafe internal static HandlerListNod._Node* HandlerNodeAllocate(HandlerNodeAllocator* self, uint _Count)
     {
-        df._Node* temp = AllocateHandlerNodes(_Count, 0);
+        HandlerListNod._Node* temp = AllocateHandlerNodes(_Count, 0);
         var result = temp;
         return result;
     }
 
-    unsafe internal static void HandlerNodePtrConstruct(di* self, df._Node** _Ptr, df._Node** _Val)
+    unsafe internal static void HandlerNodePtrConstruct(HandlerNodePtrAllocator* self, HandlerListNod._Node** _Ptr, HandlerListNod._Node** _Val)
     {
         ConstructHandlerNodePtr(_Ptr, _Val);
         return;
     }
 
-    unsafe internal static void HandlerNodePtrDestroy(di* self, df._Node** _Ptr)
+    unsafe internal static void HandlerNodePtrDestroy(HandlerNodePtrAllocator* self, HandlerListNod._Node** _Ptr)
     {
         DestroyHandlerNodePtr(_Ptr);
         return;
     }
 
-    unsafe internal static cy.cz* HandlerConstIteratorInit(cy.cz* self, df._Node* _Pnode, cy* _Plist)
+    unsafe internal static HandlerList.ConstIterator* HandlerConstIteratorInit(HandlerList.ConstIterator* self, HandlerListNod._Node* _Pnode, HandlerList* _Plist)
     {
-        HandlerIteratorBaseInit((dj*)self);
-        *((df._Node**)((nint)self + 4)) = _Pnode;
+        HandlerIteratorBaseInit((HandlerIteratorBase*)self);
+        *((HandlerListNod._Node**)((nint)self + 4)) = _Pnode;
 
         if (_Plist == null)
         {
@@ -2870,17 +2868,17 @@ internal unsafe partial class Module1
         return result;
     }
 
-    unsafe internal static df._Node* HandlerIteratorNode(cy.cz* self)
+    unsafe internal static HandlerListNod._Node* HandlerIteratorNode(HandlerList.ConstIterator* self)
     {
-        df._Node* temp = *((df._Node**)((nint)self + 4));
+        HandlerListNod._Node* temp = *((HandlerListNod._Node**)((nint)self + 4));
         var result = temp;
         return result;
     }
 
-    unsafe internal static bd.cw* MessageConstIteratorInit(bd.cw* self, bg._Node* _Pnode, bd* _Plist)
+    unsafe internal static MessageList.ConstIterator* MessageConstIteratorInit(MessageList.ConstIterator* self, MessageListNod._Node* _Pnode, MessageList* _Plist)
     {
-        MessageIteratorBaseInit((dk*)self);
-        *((bg._Node**)((nint)self + 4)) = _Pnode;
+        MessageIteratorBaseInit((MessageIteratorBase*)self);
+        *((MessageListNod._Node**)((nint)self + 4)) = _Pnode;
 
         if (_Plist == null)
         {
@@ -2892,67 +2890,67 @@ internal unsafe partial class Module1
         return result;
     }
 
-    unsafe internal static bg._Node* MessageIteratorNode(bd.cw* self)
+    unsafe internal static MessageListNod._Node* MessageIteratorNode(MessageList.ConstIterator* self)
     {
-        var result = *((bg._Node**)((nint)self + 4));
+        var result = *((MessageListNod._Node**)((nint)self + 4));
         return result;
     }
 
-    unsafe internal static dj* HandlerIteratorBaseInit(dj* self)
+    unsafe internal static HandlerIteratorBase* HandlerIteratorBaseInit(HandlerIteratorBase* self)
     {
-        HandlerIteratorAuxInit((dl*)self);
+        HandlerIteratorAuxInit((HandlerIteratorAux*)self);
         var result = self;
         return result;
     }
 
-    unsafe internal static dk* MessageIteratorBaseInit(dk* self)
+    unsafe internal static MessageIteratorBase* MessageIteratorBaseInit(MessageIteratorBase* self)
     {
-        MessageIteratorAuxInit((dm*)self);
+        MessageIteratorAuxInit((MessageIteratorAux*)self);
         var result = self;
         return result;
     }
 
-    unsafe internal static dl* HandlerIteratorAuxInit(dl* self)
+    unsafe internal static HandlerIteratorAux* HandlerIteratorAuxInit(HandlerIteratorAux* self)
     {
         IteratorBaseClear((_Iterator_base_aux*)self);
         var result = self;
         return result;
     }
 
-    unsafe internal static dm* MessageIteratorAuxInit(dm* self)
+    unsafe internal static MessageIteratorAux* MessageIteratorAuxInit(MessageIteratorAux* self)
     {
         IteratorBaseClear((_Iterator_base_aux*)self);
         var result = self;
         return result;
     }
 
-    unsafe internal static uint MessageListMaxSize(bd* self)
+    unsafe internal static uint MessageListMaxSize(MessageList* self)
     {
-        var temp = MessageAllocatorMaxSize((db*)((nint)self + 16));
+        var temp = MessageAllocatorMaxSize((MessageAllocator*)((nint)self + 16));
         var result = temp;
         return result;
     }
 
-    unsafe internal static void MessageAllocatorConstruct(db* self, CbmBookmarkBase.Message** _Ptr, CbmBookmarkBase.Message** _Val)
+    unsafe internal static void MessageAllocatorConstruct(MessageAllocator* self, CbmBookmarkBase.Message** _Ptr, CbmBookmarkBase.Message** _Val)
     {
         ConstructMessagePtr(_Ptr, _Val);
         return;
     }
 
-    unsafe internal static uint HandlerListMaxSize(cy* self)
+    unsafe internal static uint HandlerListMaxSize(HandlerList* self)
     {
-        var temp = HandlerAllocatorMaxSize((dc*)((nint)self + 16));
+        var temp = HandlerAllocatorMaxSize((HandlerAllocator*)((nint)self + 16));
         var result = temp;
         return result;
     }
 
-    unsafe internal static void HandlerAllocatorConstruct(dc* self, EventHandler** _Ptr, EventHandler** _Val)
+    unsafe internal static void HandlerAllocatorConstruct(HandlerAllocator* self, EventHandler** _Ptr, EventHandler** _Val)
     {
         ConstructHandlerPtr(_Ptr, _Val);
         return;
     }
 
-    unsafe internal static uint MessageAllocatorMaxSize(db* self)
+    unsafe internal static uint MessageAllocatorMaxSize(MessageAllocator* self)
     {
         uint temp = 1073741823U;
         uint temp2;
@@ -2969,7 +2967,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    unsafe internal static uint HandlerAllocatorMaxSize(dc* self)
+    unsafe internal static uint HandlerAllocatorMaxSize(HandlerAllocator* self)
     {
         uint temp = 1073741823U;
         uint temp2;
@@ -2986,34 +2984,34 @@ internal unsafe partial class Module1
         return result;
     }
 
-    unsafe internal static _Aux_cont* AuxContAllocate(bi* self, uint _Count)
+    unsafe internal static _Aux_cont* AuxContAllocate(AuxContAllocator* self, uint _Count)
     {
         _Aux_cont* temp = AllocateAuxConts(_Count, 0);
         var result = temp;
         return result;
     }
 
-    unsafe internal static void DestroyMessageNodeValue(bg._Node* _Ptr)
+    unsafe internal static void DestroyMessageNodeValue(MessageListNod._Node* _Ptr)
     {
         return;
     }
 
-    unsafe internal static void DestroyHandlerNodeValue(df._Node* _Ptr)
+    unsafe internal static void DestroyHandlerNodeValue(HandlerListNod._Node* _Ptr)
     {
         return;
     }
 
-    unsafe internal static bk* RebindMessageNodePtrAllocator(bk* target, db* source)
+    unsafe internal static MessageNodePtrAllocator* RebindMessageNodePtrAllocator(MessageNodePtrAllocator* target, MessageAllocator* source)
     {
         return target;
     }
 
-    unsafe internal static void ConstructMessageNodePtr(bg._Node** _Ptr, bg._Node** _Val)
+    unsafe internal static void ConstructMessageNodePtr(MessageListNod._Node** _Ptr, MessageListNod._Node** _Val)
     {
-        bg._Node** temp;
+        MessageListNod._Node** temp;
 
         var _Where = (void*)_Ptr;
-        temp = (bg._Node**)@new((uint)4, (void*)_Where);
+        temp = (MessageListNod._Node**)@new((uint)4, (void*)_Where);
 
         if (temp != null)
         {
@@ -3021,22 +3019,22 @@ internal unsafe partial class Module1
         }
     }
 
-    unsafe internal static void DestroyMessageNodePtr(bg._Node** _Ptr)
+    unsafe internal static void DestroyMessageNodePtr(MessageListNod._Node** _Ptr)
     {
         return;
     }
 
-    unsafe internal static di* RebindHandlerNodePtrAllocator(di* target, dc* source)
+    unsafe internal static HandlerNodePtrAllocator* RebindHandlerNodePtrAllocator(HandlerNodePtrAllocator* target, HandlerAllocator* source)
     {
         return target;
     }
 
-    unsafe internal static void ConstructHandlerNodePtr(df._Node** _Ptr, df._Node** _Val)
+    unsafe internal static void ConstructHandlerNodePtr(HandlerListNod._Node** _Ptr, HandlerListNod._Node** _Val)
     {
-        df._Node** temp;
+        HandlerListNod._Node** temp;
 
         var _Where = (void*)_Ptr;
-        temp = (df._Node**)@new((uint)4, (void*)_Where);
+        temp = (HandlerListNod._Node**)@new((uint)4, (void*)_Where);
 
         if (temp != null)
         {
@@ -3044,12 +3042,12 @@ internal unsafe partial class Module1
         }
     }
 
-    unsafe internal static void DestroyHandlerNodePtr(df._Node** _Ptr)
+    unsafe internal static void DestroyHandlerNodePtr(HandlerListNod._Node** _Ptr)
     {
         return;
     }
 
-    unsafe internal static bj* RebindMessageNodeAllocator(bj* target, db* source)
+    unsafe internal static MessageNodeAllocator* RebindMessageNodeAllocator(MessageNodeAllocator* target, MessageAllocator* source)
     {
         return target;
     }
@@ -3067,7 +3065,7 @@ internal unsafe partial class Module1
         }
     }
 
-    unsafe internal static dh* RebindHandlerNodeAllocator(dh* target, dc* source)
+    unsafe internal static HandlerNodeAllocator* RebindHandlerNodeAllocator(HandlerNodeAllocator* target, HandlerAllocator* source)
     {
         return target;
     }
@@ -3085,12 +3083,12 @@ internal unsafe partial class Module1
         }
     }
 
-    unsafe internal static bi* RebindMessageAuxAllocator(bi* target, db* source)
+    unsafe internal static AuxContAllocator* RebindMessageAuxAllocator(AuxContAllocator* target, MessageAllocator* source)
     {
         return target;
     }
 
-    unsafe internal static bi* RebindHandlerAuxAllocator(bi* target, dc* source)
+    unsafe internal static AuxContAllocator* RebindHandlerAuxAllocator(AuxContAllocator* target, HandlerAllocator* source)
     {
         return target;
     }
@@ -3160,7 +3158,7 @@ internal unsafe partial class Module1
         return;
     }
 
-    unsafe internal static int CopyName(dn* _Dest, sbyte* _Source)
+    unsafe internal static int CopyName(NameBuffer* _Dest, sbyte* _Source)
     {
         int iResult = strcpy_s((sbyte*)_Dest, 256u, _Source);
         return iResult;

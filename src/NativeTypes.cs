@@ -167,11 +167,6 @@ internal struct exception
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 28), NativeCppClass]
-internal struct j
-{
-}
-
 [StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass]
 internal struct _s__ThrowInfo
 {

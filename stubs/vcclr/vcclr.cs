@@ -49,7 +49,7 @@ internal unsafe struct LanguageSupport
     internal void* m_Root;
 }
 
-internal unsafe struct ai
+internal unsafe struct MessageRoot
 {
     internal void* m_Handle;
 }
@@ -58,9 +58,6 @@ internal struct z
 {
 }
 
-namespace b
+internal class ThisModule
 {
-    internal class ThisModule
-    {
-    }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Xml;
-using a;
 using Xunit;
 using static TestSupport;
 
@@ -159,7 +158,7 @@ public unsafe class DriverTests
     [Fact]
     public void QueueKeepsOrderPopsNothingWhenEmptyAndClears()
     {
-        var queue = (bb*)Marshal.AllocHGlobal(36);
+        var queue = (MessageQueue*)Marshal.AllocHGlobal(36);
         Module1.QueueConstruct(queue);
         var aMessages = new CbmBookmarkBase.Message*[3];
         for (int i = 0; i < 3; i++)
@@ -177,7 +176,7 @@ public unsafe class DriverTests
         Assert.True(Module1.QueuePush(queue, aMessages[0]));
         Assert.True(Module1.QueuePush(queue, aMessages[1]));
         Assert.True(Module1.QueueClear(queue));
-        Assert.Equal(0u, Module1.MessageListSize((bd*)((byte*)queue + 4)));
+        Assert.Equal(0u, Module1.MessageListSize((MessageList*)((byte*)queue + 4)));
         Assert.True(Module1.QueuePop(queue) == null);
         Assert.True(Module1.QueuePush(queue, aMessages[2]));
         Assert.True(Module1.QueuePop(queue) == aMessages[2]);
