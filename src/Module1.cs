@@ -1851,11 +1851,11 @@ internal unsafe partial class Module1
     {
         _exit_callback();
         fx = false;
-        if (gd)
+        if (nativeInitialized)
         {
             _cexit();
             __native_startup_state = __enative_startup_state.__uninitialized;
-            gd = false;
+            nativeInitialized = false;
         }
 
         fz = false;
@@ -1871,12 +1871,12 @@ internal unsafe partial class Module1
         if (unloadHandlerActive != 0 && Interlocked.Exchange(ref exitHandled, 1) == 0)
         {
             // Decrements the shared domain count before the exit callbacks run. Only the domain
-            // that brings the count to 0 runs si().
-            bool bLastDomain = Interlocked.Decrement(ref ga) == 0;
+            // that brings the count to 0 runs OnLastDomainUnload().
+            bool bLastDomain = Interlocked.Decrement(ref loadedDomainCount) == 0;
             _app_exit_callback();
             if (bLastDomain)
             {
-                si();
+                OnLastDomainUnload();
             }
         }
     }
@@ -1889,11 +1889,11 @@ internal unsafe partial class Module1
         {
             // Mirrors OnDomainUnload so that a failed load gives back its share of the domain
             // count. Any exception from the cleanup is nested with the original load exception.
-            bool bLastDomain = Interlocked.Decrement(ref ga) == 0;
+            bool bLastDomain = Interlocked.Decrement(ref loadedDomainCount) == 0;
             InvokeAppExitCallback();
             if (bLastDomain)
             {
-                si();
+                OnLastDomainUnload();
             }
         }
         catch (Exception exception)
@@ -1911,9 +1911,10 @@ internal unsafe partial class Module1
     unsafe internal static void InitializeModule(LanguageSupport* self)
     {
         bool bIncremented = false;
-        // The counter ga is incremented inside a finally block of a constrained region, so an
-        // asynchronous abort cannot land between the increment and setting bIncremented. The
-        // cleanup below then decrements exactly once when an increment actually happened.
+        // The counter loadedDomainCount is incremented inside a finally block of a constrained
+        // region, so an asynchronous abort cannot land between the increment and setting
+        // bIncremented. The cleanup below then decrements exactly once when an increment actually
+        // happened.
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
@@ -1924,7 +1925,7 @@ internal unsafe partial class Module1
             }
             finally
             {
-                Interlocked.Increment(ref ga);
+                Interlocked.Increment(ref loadedDomainCount);
                 bIncremented = true;
             }
 
@@ -2037,7 +2038,7 @@ internal unsafe partial class Module1
         {
             object value = new object();
             domainHandle = null;
-            su(value);
+            SetDomainHandle(value);
             domainRefCount = 0;
         }
 
@@ -2055,10 +2056,10 @@ internal unsafe partial class Module1
     internal static void ReleaseDomain()
     {
         domainRefCount--;
-        // sw() runs only when the last reference is released.
+        // FreeDomainHandle() runs only when the last reference is released.
         if (domainRefCount == 0)
         {
-            sw();
+            FreeDomainHandle();
         }
     }
 
@@ -2074,9 +2075,9 @@ internal unsafe partial class Module1
             // 128 bytes hold 32 entries of 4 bytes each, which matches the size of 32. The begin
             // and end pointers start equal, meaning the list is empty.
             IntPtr intPtr = Marshal.AllocHGlobal(128);
-            gl = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
-            gm = gl;
-            gk = 32u;
+            __onexitbegin_m = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32u;
             result = 1;
         }
 

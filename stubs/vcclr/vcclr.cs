@@ -5,13 +5,13 @@ using System;
 
 internal unsafe partial class Module1
 {
-    internal static int ga;
-    internal static bool gd;
+    internal static int loadedDomainCount;
+    internal static bool nativeInitialized;
     internal static bool fx;
     internal static bool fz;
-    internal static uint gk;
-    internal static delegate*<void>* gl;
-    internal static delegate*<void>* gm;
+    internal static uint __exit_list_size;
+    internal static delegate*<void>* __onexitbegin_m;
+    internal static delegate*<void>* __onexitend_m;
     internal static uint __native_dllmain_reason = uint.MaxValue;
     internal static uint __native_vcclrit_reason = uint.MaxValue;
     internal static __enative_startup_state __native_startup_state;
@@ -20,9 +20,9 @@ internal unsafe partial class Module1
     internal static bool rp() { return false; }
     internal static void rr() { }
     internal static void sf(LanguageSupport* self) { }
-    internal static void si() { }
-    internal static void su(object value) { }
-    internal static void sw() { }
+    internal static void OnLastDomainUnload() { }
+    internal static void SetDomainHandle(object value) { }
+    internal static void FreeDomainHandle() { }
     internal static void _app_exit_callback() { }
     internal static void _exit_callback() { }
 }
