@@ -17,11 +17,11 @@ internal unsafe partial class Module1
     internal const uint INFINITE = 0xFFFFFFFFu;
 
     // The vtables {Execute, Release} of the messages, and the one of CbmZalledor's IZalledorService.
-    static readonly void** s_pInitializeVtable = MakeVtable((void*)(delegate*<CbmMsgInitialize*, void>)&InitializeMessageExecute, (void*)(delegate*<CbmBookmarkBase.Message*, void>)&MessageRelease);
-    static readonly void** s_pTerminateVtable = MakeVtable((void*)(delegate*<CbmMsgTerminate*, void>)&TerminateMessageExecute, (void*)(delegate*<CbmMsgTerminate*, void>)&TerminateMessageRelease);
-    static readonly void** s_pPingVtable = MakeVtable((void*)(delegate*<CbmMsgPing*, void>)&PingMessageExecute, (void*)(delegate*<CbmMsgPing*, void>)&PingMessageRelease);
-    static readonly void** s_pBookmarkVtable = MakeVtable((void*)(delegate*<CbmEventBookmark*, void>)&BookmarkEventExecute, (void*)(delegate*<CbmEventBookmark*, void>)&BookmarkEventRelease);
-    static readonly void** s_pZalledorServiceVtable = MakeVtable((void*)(delegate*<IZalledorService*, XML_Alarm, void>)&ZalledorOnNewAlarm, null);
+    static readonly void** s_pInitializeVtable = MakeVtable((delegate*<CbmMsgInitialize*, void>)&InitializeMessageExecute, (delegate*<CbmBookmarkBase.Message*, void>)&MessageRelease);
+    static readonly void** s_pTerminateVtable = MakeVtable((delegate*<CbmMsgTerminate*, void>)&TerminateMessageExecute, (delegate*<CbmMsgTerminate*, void>)&TerminateMessageRelease);
+    static readonly void** s_pPingVtable = MakeVtable((delegate*<CbmMsgPing*, void>)&PingMessageExecute, (delegate*<CbmMsgPing*, void>)&PingMessageRelease);
+    static readonly void** s_pBookmarkVtable = MakeVtable((delegate*<CbmEventBookmark*, void>)&BookmarkEventExecute, (delegate*<CbmEventBookmark*, void>)&BookmarkEventRelease);
+    static readonly void** s_pZalledorServiceVtable = MakeVtable((delegate*<IZalledorService*, XML_Alarm, void>)&ZalledorOnNewAlarm, null);
     static readonly sbyte* s_szDebugName = (sbyte*)Marshal.StringToHGlobalAnsi("Zalledor").ToPointer();
 
     unsafe internal static void** MakeVtable(void* pExecute, void* pRelease)

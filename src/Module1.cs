@@ -328,8 +328,7 @@ internal unsafe partial class Module1
     /// </summary>
     unsafe internal static void* @new(uint __unnamed000, void* _Where)
     {
-        var result = _Where;
-        return result;
+        return _Where;
     }
 
     unsafe internal static _Iterator_base_aux* IteratorBaseClear(_Iterator_base_aux* iterator)
@@ -610,8 +609,7 @@ internal unsafe partial class Module1
         node.InnerText = new string((sbyte*)((nint)pDeviceInfo + 276));
 
         root.AppendChild(node);
-        var retVal = root;
-        return retVal;
+        return root;
     }
 
     unsafe internal static void ConvertBookmarkNodeToBookmarkHeader(string sBookmarkDocXml, s_QS_BookmarkHeader* pBookmarkHeader)
@@ -852,8 +850,7 @@ internal unsafe partial class Module1
         element.InnerText = num2.ToString();
         root.Attributes.Append(newAttr);
         root.Attributes.Append(element);
-        var retVal = root;
-        return retVal;
+        return root;
     }
 
     unsafe internal static void ConvertToCharArray(string str, sbyte* pszStr, uint nSize)
@@ -1202,8 +1199,7 @@ internal unsafe partial class Module1
             }
         }
 
-        var devAddrs = aResult.ToArray();
-        return devAddrs;
+        return aResult.ToArray();
     }
 
     unsafe internal static List<string> GetBookmarkDevicesAndTime(string sBookmarkXml, int* pnShortLocalTime)
@@ -1409,8 +1405,7 @@ internal unsafe partial class Module1
         }
 
         retVal.AppendChild(node);
-        var ret = retVal;
-        return ret;
+        return retVal;
     }
 
     unsafe internal static void ConvertXmlNodeToColumnHeader(XmlNode xColumnNode, ref string sColumnText, int* nColumnWidth)
@@ -1634,20 +1629,17 @@ internal unsafe partial class Module1
     unsafe internal static DeviceList.Iterator* DeviceListEnd(DeviceList* self, DeviceList.Iterator* iterator)
     {
         DeviceIteratorInit(iterator, *((DeviceListNod._Node**)((nint)self + 20)), self);
-        DeviceList.Iterator* result = iterator;
-        return result;
+        return iterator;
     }
 
     unsafe internal static DeviceListNod._Node** DeviceNodeNext(DeviceListNod._Node* _Pnode)
     {
-        DeviceListNod._Node** pTemp = (DeviceListNod._Node**)_Pnode;
-        return pTemp;
+        return (DeviceListNod._Node**)_Pnode;
     }
 
     unsafe internal static DeviceListNod._Node** DeviceNodePrev(DeviceListNod._Node* _Pnode)
     {
-        DeviceListNod._Node** pTemp = (DeviceListNod._Node**)((nint)_Pnode + 4);
-        return pTemp;
+        return (DeviceListNod._Node**)((nint)_Pnode + 4);
     }
 
     unsafe internal static DeviceList.Iterator* DeviceIteratorInit(DeviceList.Iterator* self, DeviceListNod._Node* _Pnode, DeviceList* _Plist)
@@ -1658,21 +1650,18 @@ internal unsafe partial class Module1
 
     unsafe internal static DeviceListNod._Node* DeviceIteratorNode(DeviceList.ConstIterator* self)
     {
-        DeviceListNod._Node* pResult = *((DeviceListNod._Node**)((nint)self + 4));
-        return pResult;
+        return *((DeviceListNod._Node**)((nint)self + 4));
     }
 
     unsafe internal static s_QS_DeviceInfo* DeviceNodeValue(DeviceListNod._Node* _Pnode)
     {
-        s_QS_DeviceInfo* temp = (s_QS_DeviceInfo*)((nint)_Pnode + 8);
-        return temp;
+        return (s_QS_DeviceInfo*)((nint)_Pnode + 8);
     }
 
     unsafe internal static uint DeviceListMaxSize(DeviceList* self)
     {
         // The cap comes from the allocator stored at offset 16 of the list.
-        uint maxSize = DeviceAllocatorMaxSize((DeviceAllocator*)((nint)self + 16));
-        return maxSize;
+        return DeviceAllocatorMaxSize((DeviceAllocator*)((nint)self + 16));
     }
 
     unsafe internal static void DeviceAllocatorConstruct(DeviceAllocator* self, s_QS_DeviceInfo* _Ptr, s_QS_DeviceInfo* _Val)
@@ -1687,8 +1676,7 @@ internal unsafe partial class Module1
 
     unsafe internal static DeviceListNod._Node* DeviceNodeAllocate(DeviceNodeAllocator* self, uint _Count)
     {
-        DeviceListNod._Node* retAddr = AllocateDeviceNodes(_Count, 0);
-        return retAddr;
+        return AllocateDeviceNodes(_Count, 0);
     }
 
     unsafe internal static void DeviceNodePtrAllocatorConstruct(DeviceNodePtrAllocator* self, DeviceListNod._Node** _Ptr, DeviceListNod._Node** _Val)
@@ -1741,8 +1729,7 @@ internal unsafe partial class Module1
             temp2 = 1;
         }
 
-        uint result = temp2;
-        return result;
+        return temp2;
     }
 
     unsafe internal static void ConstructDeviceNodePtr(DeviceListNod._Node** _Ptr, DeviceListNod._Node** _Val)
@@ -1751,7 +1738,7 @@ internal unsafe partial class Module1
 
         var _Where = (void*)_Ptr;
         // Builds the pointer in the caller's storage, so nothing new is allocated here.
-        temp = (DeviceListNod._Node**)@new((uint)4, (void*)_Where);
+        temp = (DeviceListNod._Node**)@new(4, _Where);
 
         if (temp != null)
         {
@@ -1778,8 +1765,7 @@ internal unsafe partial class Module1
             return true;
         }
 
-        bool bResult = __native_dllmain_reason != 1 && __native_dllmain_reason != 0;
-        return bResult;
+        return __native_dllmain_reason != 1 && __native_dllmain_reason != 0;
     }
 
     unsafe internal static int KeepAliveCallback(void* cookie)
@@ -1790,8 +1776,7 @@ internal unsafe partial class Module1
 
     internal static bool IsInitializationPending()
     {
-        bool bResult = ro() && !fx || rp() && !fz && __native_startup_state == __enative_startup_state.__uninitialized;
-        return bResult;
+        return ro() && !fx || rp() && !fz && __native_startup_state == __enative_startup_state.__uninitialized;
     }
 
     internal static void ResetUnloadHandlerActive()
@@ -2014,7 +1999,7 @@ internal unsafe partial class Module1
         if (domainHandle != null)
         {
             var _intPtrTemp = new IntPtr(domainHandle);
-            return (ValueType)GCHandle.FromIntPtr(_intPtrTemp);
+            return GCHandle.FromIntPtr(_intPtrTemp);
         }
         else
         {
@@ -2025,8 +2010,7 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static bool HasDomain()
     {
-        bool bResult = GetDomainHandle() != null;
-        return bResult;
+        return GetDomainHandle() != null;
     }
 
     [DebuggerStepThrough]
@@ -2066,11 +2050,10 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     unsafe internal static int _initatexit_m()
     {
-        bool num = true;
         int result = 0;
         // The list is set up only when a domain is available. Otherwise 0 is returned and the list
         // pointers are left as they were.
-        if (EnsureDomain() == num)
+        if (EnsureDomain())
         {
             // 128 bytes hold 32 entries of 4 bytes each, which matches the size of 32. The begin
             // and end pointers start equal, meaning the list is empty.
@@ -2087,8 +2070,7 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     unsafe internal static int _initatexit_app_domain()
     {
-        bool num = true;
-        if (EnsureDomain() == num)
+        if (EnsureDomain())
         {
             IntPtr intPtr = Marshal.AllocHGlobal(128);
             __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
@@ -2186,8 +2168,7 @@ internal unsafe partial class Module1
 
     unsafe internal static _Container_base_aux* AuxContGetContainer(_Aux_cont* self)
     {
-        _Container_base_aux* retAddr = *((_Container_base_aux**)self);
-        return retAddr;
+        return *((_Container_base_aux**)self);
     }
 
     unsafe internal static _Container_base_aux* ContainerBaseInit(_Container_base_aux* self)
@@ -2205,40 +2186,34 @@ internal unsafe partial class Module1
         // The first word of an iterator holds its container, and two iterators belong to the same
         // container when these words are equal. A value of 0 means unbound, as
         // IteratorHasContainer shows.
-        bool result = *((int*)self) == *((int*)_Other);
-        return result;
+        return *((int*)self) == *((int*)_Other);
     }
 
     unsafe internal static bool IteratorHasContainer(_Iterator_base_aux* self)
     {
-        bool result = *((int*)self) != 0;
-        return result;
+        return *((int*)self) != 0;
     }
 
     unsafe internal static ulong MessageGetAge(CbmBookmarkBase.Message* self)
     {
         // Age in ticks since MessageStampTime stored the tick count at offset 16. For example, a
         // stamp of 1000 read at tick 4500 gives 3500.
-        var result = QSR_GetTickCount() - (UInt64)(*((long*)((nint)self + 16)));
-        return result;
+        return QSR_GetTickCount() - (UInt64)(*((long*)((nint)self + 16)));
     }
 
     unsafe internal static CbmBookmarkBase.Message.e_MessagePriority MessageGetPriority(CbmBookmarkBase.Message* self)
     {
-        var result = (CbmBookmarkBase.Message.e_MessagePriority)(*((int*)((nint)self + 28)));
-        return result;
+        return (CbmBookmarkBase.Message.e_MessagePriority)(*((int*)((nint)self + 28)));
     }
 
     unsafe internal static sbyte* MessageGetText(CbmBookmarkBase.Message* self)
     {
-        var result = (sbyte*)((nint)self + 32);
-        return result;
+        return (sbyte*)((nint)self + 32);
     }
 
     unsafe internal static CbmBookmarkBase.Status GetStatus(CbmBookmarkBase* self)
     {
-        var result = (CbmBookmarkBase.Status)(*((int*)((nint)self + 564)));
-        return result;
+        return (CbmBookmarkBase.Status)(*((int*)((nint)self + 564)));
     }
 
     /// <summary>
@@ -2246,8 +2221,7 @@ internal unsafe partial class Module1
     /// </summary>
     unsafe internal static uint GetDspNumber(CbmBookmarkBase* self, uint nVirtualAddress)
     {
-        uint result = 1;
-        return result;
+        return 1;
     }
 
     /// <summary>
@@ -2255,8 +2229,7 @@ internal unsafe partial class Module1
     /// </summary>
     unsafe internal static e_QSR_RESULT HandleContextRequest(CbmBookmarkBase* self, uint nContextID)
     {
-        var result = e_QSR_RESULT.QSR_RESULT_FAILURE;
-        return result;
+        return e_QSR_RESULT.QSR_RESULT_FAILURE;
     }
 
     unsafe internal static void CompleteBookmarkRequest(CbmBookmarkBase* self, uint nContextID, CbmBookmarkBase* pBookmark)
@@ -2363,10 +2336,10 @@ internal unsafe partial class Module1
         {
             // Reads the front element before MessageListPopFront removes it. The node storage goes
             // away with the removal, so reading it afterwards would use freed memory.
-            var result2 = *((CbmBookmarkBase.Message**)MessageListFront((MessageList*)((nint)self + 4)));
+            var message = *MessageListFront((MessageList*)((nint)self + 4));
             MessageListPopFront((MessageList*)((nint)self + 4));
             SetEvent(*((void**)((nint)self + 32)));
-            result = result2;
+            result = message;
         }
 
         return result;
@@ -2422,15 +2395,13 @@ internal unsafe partial class Module1
         // Begin is the node that follows the sentinel. For an empty list that node is the sentinel
         // itself, so begin equals end.
         MessageIteratorInit(iterator, *MessageNodeNext(*((MessageListNod._Node**)((nint)self + 20))), self);
-        var result = iterator;
-        return result;
+        return iterator;
     }
 
     unsafe internal static MessageList.Iterator* MessageListEnd(MessageList* self, MessageList.Iterator* iterator)
     {
         MessageIteratorInit(iterator, *((MessageListNod._Node**)((nint)self + 20)), self);
-        var result = iterator;
-        return result;
+        return iterator;
     }
 
     /// <summary>
@@ -2460,21 +2431,18 @@ internal unsafe partial class Module1
     unsafe internal static HandlerList.Iterator* HandlerListBegin(HandlerList* self, HandlerList.Iterator* iterator)
     {
         HandlerIteratorInit(iterator, *HandlerNodeNext(*((HandlerListNod._Node**)((nint)self + 20))), self);
-        var result = iterator;
-        return result;
+        return iterator;
     }
 
     unsafe internal static HandlerList.Iterator* HandlerListEnd(HandlerList* self, HandlerList.Iterator* iterator)
     {
         HandlerIteratorInit(iterator, *((HandlerListNod._Node**)((nint)self + 20)), self);
-        var result = iterator;
-        return result;
+        return iterator;
     }
 
     unsafe internal static uint HandlerListSize(HandlerList* self)
     {
-        var result = (uint)(*((int*)((nint)self + 24)));
-        return result;
+        return (uint)(*((int*)((nint)self + 24)));
     }
 
     /// <summary>
@@ -2505,22 +2473,20 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        var _cont_temp = IteratorGetContainer((_Iterator_base_aux*)self);
+        var container = IteratorGetContainer((_Iterator_base_aux*)self);
         // An iterator that points at the container's sentinel at offset 20 is the end position.
         // Dereferencing it is reported as an invalid parameter.
-        if (*((int*)((nint)self + 4)) == *((int*)((nint)_cont_temp + 20)))
+        if (*((int*)((nint)self + 4)) == *((int*)((nint)container + 20)))
         {
             _invalid_parameter_noinfo();
         }
 
-        var result = HandlerNodeValue(*((HandlerListNod._Node**)((nint)self + 4)));
-        return result;
+        return HandlerNodeValue(*((HandlerListNod._Node**)((nint)self + 4)));
     }
 
     unsafe internal static bool HandlerIteratorNotEqual(HandlerList.ConstIterator* self, HandlerList.ConstIterator* _Right)
     {
-        bool result = !HandlerIteratorEqual(self, _Right);
-        return result;
+        return !HandlerIteratorEqual(self, _Right);
     }
 
     unsafe internal static CbmBookmarkBase.Message** MessageIteratorDeref(MessageList.ConstIterator* self)
@@ -2530,16 +2496,15 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        var _cont_temp = IteratorGetContainer((_Iterator_base_aux*)self);
+        var container = IteratorGetContainer((_Iterator_base_aux*)self);
         // The end position holds the sentinel node, which has no message value, so it must not be
         // dereferenced.
-        if (*((int*)((nint)self + 4)) == *((int*)((nint)_cont_temp + 20)))
+        if (*((int*)((nint)self + 4)) == *((int*)((nint)container + 20)))
         {
             _invalid_parameter_noinfo();
         }
 
-        var result = MessageNodeValue(*((MessageListNod._Node**)((nint)self + 4)));
-        return result;
+        return MessageNodeValue(*((MessageListNod._Node**)((nint)self + 4)));
     }
 
     unsafe internal static MessageList.ConstIterator* MessageIteratorIncrement(MessageList.ConstIterator* self)
@@ -2549,23 +2514,21 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        var _cont_temp = IteratorGetContainer((_Iterator_base_aux*)self);
+        var container = IteratorGetContainer((_Iterator_base_aux*)self);
         // Advancing past the end is rejected the same way as dereferencing it.
-        if (*((int*)((nint)self + 4)) == *((int*)((nint)_cont_temp + 20)))
+        if (*((int*)((nint)self + 4)) == *((int*)((nint)container + 20)))
         {
             _invalid_parameter_noinfo();
         }
 
         *((MessageListNod._Node**)((nint)self + 4)) = *MessageNodeNext(*((MessageListNod._Node**)((nint)self + 4)));
 
-        var result = self;
-        return result;
+        return self;
     }
 
     unsafe internal static bool MessageIteratorNotEqual(MessageList.ConstIterator* self, MessageList.ConstIterator* _Right)
     {
-        bool result = !MessageIteratorEqual(self, _Right);
-        return result;
+        return !MessageIteratorEqual(self, _Right);
     }
 
     unsafe internal static void MessageListDestroy(MessageListBase* self)
@@ -2610,26 +2573,22 @@ internal unsafe partial class Module1
     /// </summary>
     unsafe internal static MessageListNod._Node** MessageNodeNext(MessageListNod._Node* _Pnode)
     {
-        MessageListNod._Node** temp = (MessageListNod._Node**)_Pnode;
-        return temp;
+        return (MessageListNod._Node**)_Pnode;
     }
 
     unsafe internal static MessageListNod._Node** MessageNodePrev(MessageListNod._Node* _Pnode)
     {
-        MessageListNod._Node** temp = (MessageListNod._Node**)((nint)_Pnode + 4);
-        return temp;
+        return (MessageListNod._Node**)((nint)_Pnode + 4);
     }
 
     unsafe internal static CbmBookmarkBase.Message** MessageNodeValue(MessageListNod._Node* _Pnode)
     {
-        CbmBookmarkBase.Message** temp = (CbmBookmarkBase.Message**)((nint)_Pnode + 8);
-        return temp;
+        return (CbmBookmarkBase.Message**)((nint)_Pnode + 8);
     }
 
     unsafe internal static uint MessageListSize(MessageList* self)
     {
-        var result = (uint)(*((int*)((nint)self + 24)));
-        return result;
+        return (uint)(*((int*)((nint)self + 24)));
     }
 
     /// <summary>
@@ -2672,20 +2631,17 @@ internal unsafe partial class Module1
 
     unsafe internal static HandlerListNod._Node** HandlerNodeNext(HandlerListNod._Node* _Pnode)
     {
-        HandlerListNod._Node** temp = (HandlerListNod._Node**)_Pnode;
-        return temp;
+        return (HandlerListNod._Node**)_Pnode;
     }
 
     unsafe internal static HandlerListNod._Node** HandlerNodePrev(HandlerListNod._Node* _Pnode)
     {
-        HandlerListNod._Node** temp = (HandlerListNod._Node**)((nint)_Pnode + 4);
-        return temp;
+        return (HandlerListNod._Node**)((nint)_Pnode + 4);
     }
 
     unsafe internal static EventHandler** HandlerNodeValue(HandlerListNod._Node* _Pnode)
     {
-        EventHandler** temp = (EventHandler**)((nint)_Pnode + 8);
-        return temp;
+        return (EventHandler**)((nint)_Pnode + 8);
     }
 
     /// <summary>
@@ -2733,16 +2689,15 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        var _cont_temp = IteratorGetContainer((_Iterator_base_aux*)self);
-        if (*((int*)((nint)self + 4)) == *((int*)((nint)_cont_temp + 20)))
+        var container = IteratorGetContainer((_Iterator_base_aux*)self);
+        if (*((int*)((nint)self + 4)) == *((int*)((nint)container + 20)))
         {
             _invalid_parameter_noinfo();
         }
 
         *((HandlerListNod._Node**)((nint)self + 4)) = *HandlerNodeNext(*((HandlerListNod._Node**)((nint)self + 4)));
 
-        var result = self;
-        return result;
+        return self;
     }
 
     unsafe internal static bool HandlerIteratorEqual(HandlerList.ConstIterator* self, HandlerList.ConstIterator* _Right)
@@ -2754,8 +2709,7 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        bool result = *((int*)((nint)self + 4)) == *((int*)((nint)_Right + 4));
-        return result;
+        return *((int*)((nint)self + 4)) == *((int*)((nint)_Right + 4));
     }
 
     unsafe internal static HandlerList.Iterator* HandlerIteratorInit(HandlerList.Iterator* self, HandlerListNod._Node* _Pnode, HandlerList* _Plist)
@@ -2766,15 +2720,13 @@ internal unsafe partial class Module1
 
     unsafe internal static EventHandler** HandlerIteratorValue(HandlerList.Iterator* self)
     {
-        var result = HandlerIteratorDeref((HandlerList.ConstIterator*)self);
-        return result;
+        return HandlerIteratorDeref((HandlerList.ConstIterator*)self);
     }
 
     unsafe internal static HandlerList.Iterator* HandlerIteratorNext(HandlerList.Iterator* self)
     {
         HandlerIteratorIncrement((HandlerList.ConstIterator*)self);
-        var result = self;
-        return result;
+        return self;
     }
 
     unsafe internal static bool MessageIteratorEqual(MessageList.ConstIterator* self, MessageList.ConstIterator* _Right)
@@ -2784,15 +2736,13 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        bool result = *((int*)((nint)self + 4)) == *((int*)((nint)_Right + 4));
-        return result;
+        return *((int*)((nint)self + 4)) == *((int*)((nint)_Right + 4));
     }
 
     unsafe internal static MessageList.Iterator* MessageIteratorInit(MessageList.Iterator* self, MessageListNod._Node* _Pnode, MessageList* _Plist)
     {
         MessageConstIteratorInit((MessageList.ConstIterator*)self, _Pnode, _Plist);
-        var result = self;
-        return result;
+        return self;
     }
 
     unsafe internal static CbmBookmarkBase.Message** MessageIteratorValue(MessageList.Iterator* self)
@@ -2805,8 +2755,7 @@ internal unsafe partial class Module1
     unsafe internal static MessageList.Iterator* MessageIteratorNext(MessageList.Iterator* self)
     {
         MessageIteratorIncrement((MessageList.ConstIterator*)self);
-        var result = self;
-        return result;
+        return self;
     }
 
     unsafe internal static void AuxContDeallocate(AuxContAllocator* self, _Aux_cont* _Ptr, uint __unnamed001)
@@ -2817,9 +2766,7 @@ internal unsafe partial class Module1
 
     unsafe internal static MessageListNod._Node* MessageNodeAllocate(MessageNodeAllocator* self, uint _Count)
     {
-        MessageListNod._Node* temp = AllocateMessageNodes(_Count, 0);
-        var result = temp;
-        return result;
+        return AllocateMessageNodes(_Count, 0);
     }
 
     unsafe internal static void MessageNodePtrConstruct(MessageNodePtrAllocator* self, MessageListNod._Node** _Ptr, MessageListNod._Node** _Val)
@@ -2836,9 +2783,7 @@ internal unsafe partial class Module1
 
     unsafe internal static HandlerListNod._Node* HandlerNodeAllocate(HandlerNodeAllocator* self, uint _Count)
     {
-        HandlerListNod._Node* temp = AllocateHandlerNodes(_Count, 0);
-        var result = temp;
-        return result;
+        return AllocateHandlerNodes(_Count, 0);
     }
 
     unsafe internal static void HandlerNodePtrConstruct(HandlerNodePtrAllocator* self, HandlerListNod._Node** _Ptr, HandlerListNod._Node** _Val)
@@ -2865,15 +2810,12 @@ internal unsafe partial class Module1
 
         IteratorBaseAdopt((_Iterator_base_aux*)self, (_Container_base_aux*)_Plist);
 
-        var result = self;
-        return result;
+        return self;
     }
 
     unsafe internal static HandlerListNod._Node* HandlerIteratorNode(HandlerList.ConstIterator* self)
     {
-        HandlerListNod._Node* temp = *((HandlerListNod._Node**)((nint)self + 4));
-        var result = temp;
-        return result;
+        return *((HandlerListNod._Node**)((nint)self + 4));
     }
 
     unsafe internal static MessageList.ConstIterator* MessageConstIteratorInit(MessageList.ConstIterator* self, MessageListNod._Node* _Pnode, MessageList* _Plist)
@@ -2887,49 +2829,41 @@ internal unsafe partial class Module1
         }
 
         IteratorBaseAdopt((_Iterator_base_aux*)self, (_Container_base_aux*)_Plist);
-        var result = self;
-        return result;
+        return self;
     }
 
     unsafe internal static MessageListNod._Node* MessageIteratorNode(MessageList.ConstIterator* self)
     {
-        var result = *((MessageListNod._Node**)((nint)self + 4));
-        return result;
+        return *((MessageListNod._Node**)((nint)self + 4));
     }
 
     unsafe internal static HandlerIteratorBase* HandlerIteratorBaseInit(HandlerIteratorBase* self)
     {
         HandlerIteratorAuxInit((HandlerIteratorAux*)self);
-        var result = self;
-        return result;
+        return self;
     }
 
     unsafe internal static MessageIteratorBase* MessageIteratorBaseInit(MessageIteratorBase* self)
     {
         MessageIteratorAuxInit((MessageIteratorAux*)self);
-        var result = self;
-        return result;
+        return self;
     }
 
     unsafe internal static HandlerIteratorAux* HandlerIteratorAuxInit(HandlerIteratorAux* self)
     {
         IteratorBaseClear((_Iterator_base_aux*)self);
-        var result = self;
-        return result;
+        return self;
     }
 
     unsafe internal static MessageIteratorAux* MessageIteratorAuxInit(MessageIteratorAux* self)
     {
         IteratorBaseClear((_Iterator_base_aux*)self);
-        var result = self;
-        return result;
+        return self;
     }
 
     unsafe internal static uint MessageListMaxSize(MessageList* self)
     {
-        var temp = MessageAllocatorMaxSize((MessageAllocator*)((nint)self + 16));
-        var result = temp;
-        return result;
+        return MessageAllocatorMaxSize((MessageAllocator*)((nint)self + 16));
     }
 
     unsafe internal static void MessageAllocatorConstruct(MessageAllocator* self, CbmBookmarkBase.Message** _Ptr, CbmBookmarkBase.Message** _Val)
@@ -2940,9 +2874,7 @@ internal unsafe partial class Module1
 
     unsafe internal static uint HandlerListMaxSize(HandlerList* self)
     {
-        var temp = HandlerAllocatorMaxSize((HandlerAllocator*)((nint)self + 16));
-        var result = temp;
-        return result;
+        return HandlerAllocatorMaxSize((HandlerAllocator*)((nint)self + 16));
     }
 
     unsafe internal static void HandlerAllocatorConstruct(HandlerAllocator* self, EventHandler** _Ptr, EventHandler** _Val)
@@ -2964,8 +2896,7 @@ internal unsafe partial class Module1
             temp2 = 1;
         }
 
-        uint result = temp2;
-        return result;
+        return temp2;
     }
 
     unsafe internal static uint HandlerAllocatorMaxSize(HandlerAllocator* self)
@@ -2981,15 +2912,12 @@ internal unsafe partial class Module1
             temp2 = 1;
         }
 
-        uint result = temp2;
-        return result;
+        return temp2;
     }
 
     unsafe internal static _Aux_cont* AuxContAllocate(AuxContAllocator* self, uint _Count)
     {
-        _Aux_cont* temp = AllocateAuxConts(_Count, 0);
-        var result = temp;
-        return result;
+        return AllocateAuxConts(_Count, 0);
     }
 
     unsafe internal static void DestroyMessageNodeValue(MessageListNod._Node* _Ptr)
@@ -3012,7 +2940,7 @@ internal unsafe partial class Module1
         MessageListNod._Node** temp;
 
         var _Where = (void*)_Ptr;
-        temp = (MessageListNod._Node**)@new((uint)4, (void*)_Where);
+        temp = (MessageListNod._Node**)@new(4, _Where);
 
         if (temp != null)
         {
@@ -3035,7 +2963,7 @@ internal unsafe partial class Module1
         HandlerListNod._Node** temp;
 
         var _Where = (void*)_Ptr;
-        temp = (HandlerListNod._Node**)@new((uint)4, (void*)_Where);
+        temp = (HandlerListNod._Node**)@new(4, _Where);
 
         if (temp != null)
         {
@@ -3058,7 +2986,7 @@ internal unsafe partial class Module1
         CbmBookmarkBase.Message** temp;
 
         var _Where = (void*)_Ptr;
-        temp = (CbmBookmarkBase.Message**)@new((uint)4, (void*)_Where);
+        temp = (CbmBookmarkBase.Message**)@new(4, _Where);
 
         if (temp != null)
         {
@@ -3076,7 +3004,7 @@ internal unsafe partial class Module1
         EventHandler** temp;
 
         var _Where = (void*)_Ptr;
-        temp = (EventHandler**)@new((uint)4, (void*)_Where);
+        temp = (EventHandler**)@new(4, _Where);
 
         if (temp != null)
         {
@@ -3161,8 +3089,7 @@ internal unsafe partial class Module1
 
     unsafe internal static int CopyName(NameBuffer* _Dest, sbyte* _Source)
     {
-        int iResult = strcpy_s((sbyte*)_Dest, 256u, _Source);
-        return iResult;
+        return strcpy_s((sbyte*)_Dest, 256u, _Source);
     }
 
     unsafe internal static e_QSR_RESULT BM_Terminate(s_QSR_InternalDll* hBM, uint nContextID)
@@ -3178,8 +3105,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            var eRetVal = Terminate(lpBM, nContextID);
-            result = eRetVal;
+            result = Terminate(lpBM, nContextID);
         }
 
         return result;
