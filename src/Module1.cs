@@ -344,34 +344,34 @@ internal unsafe partial class Module1
 
     internal static BookmarkDbField[] GetPredefinedBookmarkFields()
     {
-        BookmarkDbField[] t = null;
-        t = new BookmarkDbField[17];
-        t[0] = new BookmarkDbField("BookmarkType", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER, true, false, false, false, false, false, false);
-        t[1] = new BookmarkDbField("BookmarkFlags", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
-        t[2] = new BookmarkDbField("StartMacroName", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_STRING);
-        t[3] = new BookmarkDbField("StartMacroUniqueID", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
-        t[4] = new BookmarkDbField("StopMacroName", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_STRING);
-        t[5] = new BookmarkDbField("StopMacroUniqueID", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
-        t[6] = new BookmarkDbField("MaxEditDialogs", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
-        t[7] = new BookmarkDbField("BookmarkColor", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
-        t[8] = new BookmarkDbField("AlarmType", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
-        t[9] = new BookmarkDbField("AlarmValue", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
-        t[10] = new BookmarkDbField("QS_DeviceAddress", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_STRING, true, false, false, false, false, false, false);
-        t[11] = new BookmarkDbField("DeviceName", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_STRING, true, true, true, false, false, false, true);
-        t[12] = new BookmarkDbField("SiteName", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_STRING, true, true, true, false, false, false, true);
-        t[13] = new BookmarkDbField("ShortLocalTime", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER, true, false, false, false, false, false, false);
-        t[14] = new BookmarkDbField("LocalTime", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER, false, true, true, false, false, false, true);
-        t[15] = new BookmarkDbField("GMTime", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER, false, true, true, false, false, false, true);
-        t[16] = new BookmarkDbField("TimeZoneID", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
+        BookmarkDbField[] aFields = null;
+        aFields = new BookmarkDbField[17];
+        aFields[0] = new BookmarkDbField("BookmarkType", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER, true, false, false, false, false, false, false);
+        aFields[1] = new BookmarkDbField("BookmarkFlags", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
+        aFields[2] = new BookmarkDbField("StartMacroName", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_STRING);
+        aFields[3] = new BookmarkDbField("StartMacroUniqueID", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
+        aFields[4] = new BookmarkDbField("StopMacroName", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_STRING);
+        aFields[5] = new BookmarkDbField("StopMacroUniqueID", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
+        aFields[6] = new BookmarkDbField("MaxEditDialogs", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
+        aFields[7] = new BookmarkDbField("BookmarkColor", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
+        aFields[8] = new BookmarkDbField("AlarmType", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
+        aFields[9] = new BookmarkDbField("AlarmValue", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
+        aFields[10] = new BookmarkDbField("QS_DeviceAddress", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_STRING, true, false, false, false, false, false, false);
+        aFields[11] = new BookmarkDbField("DeviceName", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_STRING, true, true, true, false, false, false, true);
+        aFields[12] = new BookmarkDbField("SiteName", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_STRING, true, true, true, false, false, false, true);
+        aFields[13] = new BookmarkDbField("ShortLocalTime", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER, true, false, false, false, false, false, false);
+        aFields[14] = new BookmarkDbField("LocalTime", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER, false, true, true, false, false, false, true);
+        aFields[15] = new BookmarkDbField("GMTime", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER, false, true, true, false, false, false, true);
+        aFields[16] = new BookmarkDbField("TimeZoneID", BookmarkDbFieldType.QS_BOOKMARK_DATABASE_FIELD_TYPE_INTEGER);
 
-        return t;
+        return aFields;
     }
 
     unsafe internal static string DeviceAddressToString(s_QS_DeviceAddress* pDevAddr)
     {
         // Produces "a,b:c,d,e" from the five 32-bit fields. For example, fields 1, 2, 3, 4, 5 give
         // "1,2:3,4,5". Only the fields at offsets 4, 8 and 16 are shown as unsigned.
-        var t = string.Format("{0},{1}:{2},{3},{4}", new object[]
+        return string.Format("{0},{1}:{2},{3},{4}", new object[]
         {
             *((int*)pDevAddr),
             (uint)(*((int*)((nint)pDevAddr + 4))),
@@ -379,38 +379,36 @@ internal unsafe partial class Module1
             *((int*)((nint)pDevAddr + 12)),
             (uint)(*((int*)((nint)pDevAddr + 16)))
         });
-
-        return t;
     }
 
     unsafe internal static void StringToDeviceAddress(string strDeviceAddress, s_QS_DeviceAddress* pDevAddr)
     {
-        string[] aTemp = null;
-        string[] aTemp2 = null;
+        string[] aParts = null;
+        string[] aPair = null;
 
         var aSeparators = new char[] { ',' };
 
         // The colon pair counts as one comma-separated part, so a valid address splits into
         // exactly 4 parts. Any other count leaves the structure untouched.
-        aTemp = strDeviceAddress.Split(aSeparators);
-        if (aTemp.Length != 4)
+        aParts = strDeviceAddress.Split(aSeparators);
+        if (aParts.Length != 4)
         {
             return;
         }
 
-        *((int*)pDevAddr) = Convert.ToInt32(aTemp[0]);
+        *((int*)pDevAddr) = Convert.ToInt32(aParts[0]);
 
         var aSeparators2 = new char[] { ':' };
-        aTemp2 = aTemp[1].Split(aSeparators2);
-        if (aTemp2.Length != 2)
+        aPair = aParts[1].Split(aSeparators2);
+        if (aPair.Length != 2)
         {
             return;
         }
 
-        *((int*)((nint)pDevAddr + 4)) = (int)Convert.ToUInt32(aTemp2[0]);
-        *((int*)((nint)pDevAddr + 8)) = (int)Convert.ToUInt32(aTemp2[1]);
-        *((int*)((nint)pDevAddr + 12)) = Convert.ToInt32(aTemp[2]);
-        *((int*)((nint)pDevAddr + 16)) = (int)Convert.ToUInt32(aTemp[3]);
+        *((int*)((nint)pDevAddr + 4)) = (int)Convert.ToUInt32(aPair[0]);
+        *((int*)((nint)pDevAddr + 8)) = (int)Convert.ToUInt32(aPair[1]);
+        *((int*)((nint)pDevAddr + 12)) = Convert.ToInt32(aParts[2]);
+        *((int*)((nint)pDevAddr + 16)) = (int)Convert.ToUInt32(aParts[3]);
     }
 
     unsafe internal static string ConvertBookmarkHeaderToXmlNode(s_QS_BookmarkHeader* pBookmarkHeader)
@@ -419,7 +417,7 @@ internal unsafe partial class Module1
         XmlDocument xDoc = null;
         XmlNode xNode = null;
         string strValue = null;
-        string t = null;
+        string sXml = null;
         xDoc = null;
         xNode = null;
         xmlElem = null;
@@ -427,7 +425,7 @@ internal unsafe partial class Module1
 
         if (pBookmarkHeader == null)
         {
-            t = null;
+            sXml = null;
         }
         else
         {
@@ -439,13 +437,11 @@ internal unsafe partial class Module1
             xNode = xDoc.DocumentElement;
 
             xmlElem = xDoc.CreateElement("BookmarkType");
-            var temp = *((int*)((nint)pBookmarkHeader + 4));
-            xmlElem.InnerText = temp.ToString();
+            xmlElem.InnerText = (*((int*)((nint)pBookmarkHeader + 4))).ToString();
             xNode.AppendChild(xmlElem);
 
             xmlElem = xDoc.CreateElement("BookmarkFlags");
-            var num = (uint)(*((int*)((nint)pBookmarkHeader + 8)));
-            xmlElem.InnerText = num.ToString();
+            xmlElem.InnerText = ((uint)(*((int*)((nint)pBookmarkHeader + 8)))).ToString();
             xNode.AppendChild(xmlElem);
 
             // The start macro is written only when its unique ID is nonzero. On the way back in, a
@@ -458,8 +454,7 @@ internal unsafe partial class Module1
                 xNode.AppendChild(xmlElem);
 
                 xmlElem = xDoc.CreateElement("StartMacroUniqueID");
-                var num2 = (uint)(*((int*)((nint)pBookmarkHeader + 44)));
-                xmlElem.InnerText = num2.ToString();
+                xmlElem.InnerText = ((uint)(*((int*)((nint)pBookmarkHeader + 44)))).ToString();
                 xNode.AppendChild(xmlElem);
             }
 
@@ -470,19 +465,16 @@ internal unsafe partial class Module1
                 xNode.AppendChild(xmlElem);
 
                 xmlElem = xDoc.CreateElement("StopMacroUniqueID");
-                var num3 = (uint)(*((int*)((nint)pBookmarkHeader + 80)));
-                xmlElem.InnerText = num3.ToString();
+                xmlElem.InnerText = ((uint)(*((int*)((nint)pBookmarkHeader + 80)))).ToString();
                 xNode.AppendChild(xmlElem);
             }
 
             xmlElem = xDoc.CreateElement("MaxEditDialogs");
-            var num4 = (uint)(*((int*)((nint)pBookmarkHeader + 84)));
-            xmlElem.InnerText = num4.ToString();
+            xmlElem.InnerText = ((uint)(*((int*)((nint)pBookmarkHeader + 84)))).ToString();
             xNode.AppendChild(xmlElem);
 
             xmlElem = xDoc.CreateElement("BookmarkColor");
-            var num5 = (uint)(*((int*)((nint)pBookmarkHeader + 88)));
-            xmlElem.InnerText = num5.ToString();
+            xmlElem.InnerText = ((uint)(*((int*)((nint)pBookmarkHeader + 88)))).ToString();
             xNode.AppendChild(xmlElem);
 
             // AlarmType, AlarmValue and the readable alarm name are written only when the alarm
@@ -490,13 +482,11 @@ internal unsafe partial class Module1
             if (*((int*)((nint)pBookmarkHeader + 92)) != 0)
             {
                 xmlElem = xDoc.CreateElement("AlarmType");
-                var temp2 = *((int*)((nint)pBookmarkHeader + 92));
-                xmlElem.InnerText = temp2.ToString();
+                xmlElem.InnerText = (*((int*)((nint)pBookmarkHeader + 92))).ToString();
                 xNode.AppendChild(xmlElem);
 
                 xmlElem = xDoc.CreateElement("AlarmValue");
-                var num6 = (uint)(*((int*)((nint)pBookmarkHeader + 96)));
-                xmlElem.InnerText = num6.ToString();
+                xmlElem.InnerText = ((uint)(*((int*)((nint)pBookmarkHeader + 96)))).ToString();
                 xNode.AppendChild(xmlElem);
 
                 // The display name passes through GetBookmarkFieldDatabaseName. It matches none of
@@ -537,18 +527,17 @@ internal unsafe partial class Module1
             xNode.AppendChild(xmlElem);
 
             xmlElem = xDoc.CreateElement("TimeZoneID");
-            var idValue = *((int*)((nint)pBookmarkHeader + 712));
-            xmlElem.InnerText = idValue.ToString();
+            xmlElem.InnerText = (*((int*)((nint)pBookmarkHeader + 712))).ToString();
             xNode.AppendChild(xmlElem);
 
             xmlElem = xDoc.CreateElement("BookmarkSource");
             xmlElem.InnerText = new string((sbyte*)((nint)pBookmarkHeader + 1008));
             xNode.AppendChild(xmlElem);
 
-            t = xDoc.InnerXml;
+            sXml = xDoc.InnerXml;
         }
 
-        return t;
+        return sXml;
     }
 
     unsafe internal static void XmlNodeToQsDeviceInfo(XmlNode xNode, s_QS_DeviceInfo* pDeviceInfo)
@@ -843,11 +832,9 @@ internal unsafe partial class Module1
         element = null;
         root = xDoc.CreateElement("SiteID");
         newAttr = xDoc.CreateAttribute("Part1");
-        var num = (uint)(*((int*)pSiteID));
-        newAttr.InnerText = num.ToString();
+        newAttr.InnerText = ((uint)(*((int*)pSiteID))).ToString();
         element = xDoc.CreateAttribute("Part2");
-        var num2 = (uint)(*((int*)((nint)pSiteID + 4)));
-        element.InnerText = num2.ToString();
+        element.InnerText = ((uint)(*((int*)((nint)pSiteID + 4)))).ToString();
         root.Attributes.Append(newAttr);
         root.Attributes.Append(element);
         return root;
@@ -1400,8 +1387,7 @@ internal unsafe partial class Module1
         node = xDoc.CreateElement("BookmarkListColumnWidth");
 
         {
-            var temp = nColumnWidth;
-            node.InnerText = temp.ToString();
+            node.InnerText = nColumnWidth.ToString();
         }
 
         retVal.AppendChild(node);
