@@ -855,8 +855,7 @@ internal unsafe partial class Module1
         if (pStr != null)
         {
             strcpy_s(pszStr, nSize, pStr);
-            var temp = new IntPtr(pStr);
-            Marshal.FreeHGlobal(temp);
+            Marshal.FreeHGlobal(new IntPtr(pStr));
         }
     }
 
@@ -898,8 +897,7 @@ internal unsafe partial class Module1
         }
 
         markAsAlarmNode = xDoc.CreateElement("MarkAsAlarm");
-        bool bTemp = pCondition.bMarkAsAlarm;
-        markAsAlarmNode.InnerText = bTemp.ToString();
+        markAsAlarmNode.InnerText = pCondition.bMarkAsAlarm.ToString();
         retNode.AppendChild(markAsAlarmNode);
 
         if (pCondition.aActivationTimes != null)
@@ -1943,8 +1941,7 @@ internal unsafe partial class Module1
         // Allocates a handle that has no target yet. Its address is kept in the first word of
         // self, and MessageRootSet fills in the message later.
         var alloc = GCHandle.Alloc(null);
-        var intTemp = GCHandle.ToIntPtr(alloc);
-        *((void**)self) = intTemp.ToPointer();
+        *((void**)self) = GCHandle.ToIntPtr(alloc).ToPointer();
         return self;
     }
 
@@ -1953,10 +1950,8 @@ internal unsafe partial class Module1
     {
         // Rebuilds the handle from the stored word and frees it, then zeros the word so that a
         // stale handle cannot be used again.
-        var _intPtrTemp = new IntPtr(*((int*)self));
-
-        GCHandle handleTemp = (GCHandle)_intPtrTemp;
-        handleTemp.Free();
+        var handle = (GCHandle)new IntPtr(*((int*)self));
+        handle.Free();
 
         *((int*)self) = 0;
     }
@@ -1964,19 +1959,15 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     unsafe internal static MessageRoot* MessageRootSet(MessageRoot* self, string message)
     {
-        var _intPtrTemp = new IntPtr(*((int*)self));
-
-        GCHandle handle = (GCHandle)_intPtrTemp;
+        var handle = (GCHandle)new IntPtr(*((int*)self));
         handle.Target = message;
         return self;
     }
 
     unsafe internal static string MessageRootGet(MessageRoot* self)
     {
-        var _intPtrTemp = new IntPtr(*((int*)self));
-
-        GCHandle handleTemp = (GCHandle)_intPtrTemp;
-        return (string)handleTemp.Target;
+        var handle = (GCHandle)new IntPtr(*((int*)self));
+        return (string)handle.Target;
     }
 
     [DebuggerStepThrough]
@@ -1984,8 +1975,7 @@ internal unsafe partial class Module1
     {
         if (domainHandle != null)
         {
-            var _intPtrTemp = new IntPtr(domainHandle);
-            return GCHandle.FromIntPtr(_intPtrTemp);
+            return GCHandle.FromIntPtr(new IntPtr(domainHandle));
         }
         else
         {
@@ -2107,18 +2097,15 @@ internal unsafe partial class Module1
         // Same pattern as MessageRootCreate, used to hold the service object. ServiceRootFree must
         // be called exactly once to release the handle.
         var alloc = GCHandle.Alloc(null);
-        var intTemp = GCHandle.ToIntPtr(alloc);
-        *((void**)self) = intTemp.ToPointer();
+        *((void**)self) = GCHandle.ToIntPtr(alloc).ToPointer();
         return self;
     }
 
     [DebuggerStepThrough]
     unsafe internal static void ServiceRootFree(ServiceRoot* self)
     {
-        var _intPtrTemp = new IntPtr(*((int*)self));
-
-        GCHandle handleTemp = (GCHandle)_intPtrTemp;
-        handleTemp.Free();
+        var handle = (GCHandle)new IntPtr(*((int*)self));
+        handle.Free();
 
         *((int*)self) = 0;
     }
@@ -2126,19 +2113,15 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     unsafe internal static ServiceRoot* ServiceRootSet(ServiceRoot* self, Zalledor.ZalledorService service)
     {
-        var _intPtrTemp = new IntPtr(*((int*)self));
-
-        GCHandle handle = (GCHandle)_intPtrTemp;
+        var handle = (GCHandle)new IntPtr(*((int*)self));
         handle.Target = service;
         return self;
     }
 
     unsafe internal static Zalledor.ZalledorService ServiceRootGet(ServiceRoot* self)
     {
-        var _intPtrTemp = new IntPtr(*((int*)self));
-
-        GCHandle handleTemp = (GCHandle)_intPtrTemp;
-        return (Zalledor.ZalledorService)handleTemp.Target;
+        var handle = (GCHandle)new IntPtr(*((int*)self));
+        return (Zalledor.ZalledorService)handle.Target;
     }
 
     unsafe internal static void delete(void* pointer, void* _Where)
@@ -2397,7 +2380,7 @@ internal unsafe partial class Module1
     /// </summary>
     unsafe internal static void MessageListClear(MessageList* self)
     {
-        MessageListNod._Node* temp = *MessageNodeNext(*((MessageListNod._Node**)((nint)self + 20)));
+        MessageListNod._Node* node = *MessageNodeNext(*((MessageListNod._Node**)((nint)self + 20)));
 
         *MessageNodeNext(*((MessageListNod._Node**)((nint)self + 20))) = *((MessageListNod._Node**)((nint)self + 20));
         *MessageNodePrev(*((MessageListNod._Node**)((nint)self + 20))) = *((MessageListNod._Node**)((nint)self + 20));
@@ -2405,12 +2388,12 @@ internal unsafe partial class Module1
 
         // Walks the saved chain until it comes back round to the sentinel. The sentinel itself is
         // kept, since only Tidy frees it.
-        while (temp != *((MessageListNod._Node**)((nint)self + 20)))
+        while (node != *((MessageListNod._Node**)((nint)self + 20)))
         {
-            MessageListNod._Node* temp2 = *MessageNodeNext(temp);
-            MessageNodeDestroy((MessageNodeAllocator*)((nint)self + 8), temp);
-            MessageNodeDeallocate((MessageNodeAllocator*)((nint)self + 8), temp, 1u);
-            temp = temp2;
+            MessageListNod._Node* next = *MessageNodeNext(node);
+            MessageNodeDestroy((MessageNodeAllocator*)((nint)self + 8), node);
+            MessageNodeDeallocate((MessageNodeAllocator*)((nint)self + 8), node, 1u);
+            node = next;
         }
     }
 
@@ -2437,18 +2420,18 @@ internal unsafe partial class Module1
     /// </summary>
     unsafe internal static void HandlerListClear(HandlerList* self)
     {
-        HandlerListNod._Node* temp = *HandlerNodeNext(*((HandlerListNod._Node**)((nint)self + 20)));
+        HandlerListNod._Node* node = *HandlerNodeNext(*((HandlerListNod._Node**)((nint)self + 20)));
 
         *HandlerNodeNext(*((HandlerListNod._Node**)((nint)self + 20))) = *((HandlerListNod._Node**)((nint)self + 20));
         *HandlerNodePrev(*((HandlerListNod._Node**)((nint)self + 20))) = *((HandlerListNod._Node**)((nint)self + 20));
         *((int*)((nint)self + 24)) = 0;
 
-        while (temp != *((HandlerListNod._Node**)((nint)self + 20)))
+        while (node != *((HandlerListNod._Node**)((nint)self + 20)))
         {
-            HandlerListNod._Node* temp2 = *HandlerNodeNext(temp);
-            HandlerNodeDestroy((HandlerNodeAllocator*)((nint)self + 8), temp);
-            HandlerNodeDeallocate((HandlerNodeAllocator*)((nint)self + 8), temp, 1u);
-            temp = temp2;
+            HandlerListNod._Node* next = *HandlerNodeNext(node);
+            HandlerNodeDestroy((HandlerNodeAllocator*)((nint)self + 8), node);
+            HandlerNodeDeallocate((HandlerNodeAllocator*)((nint)self + 8), node, 1u);
+            node = next;
         }
     }
 
