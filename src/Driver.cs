@@ -71,8 +71,8 @@ internal unsafe partial class Module1
         string sPassword = settingsNode.SelectSingleNode("Password")?.InnerText;
         int nTimeout = Convert.ToInt32(settingsNode.SelectSingleNode("Timeout")?.InnerText ?? "10000");
 
-        var self = (CbmBookmarkBase*)@new(1072u);
-        memset(self, 0, 1072u);
+        var self = (CbmBookmarkBase*)@new((uint)sizeof(CbmZalledor));
+        memset(self, 0, (uint)sizeof(CbmZalledor));
         *((void**)((nint)self + 560)) = self;
         *((int*)((nint)self + 564)) = (int)CbmBookmarkBase.Status.Initializing;
         *((void**)((nint)self + 772)) = CreateEventA(null, 0, 0, null);
@@ -108,7 +108,7 @@ internal unsafe partial class Module1
             return e_QSR_RESULT.QSR_RESULT_INVALID_PARAMETER;
         }
 
-        var message = NewMessage(96u, s_pPingVtable, lpBM, nContextID);
+        var message = NewMessage((uint)sizeof(CbmMsgPing), s_pPingVtable, lpBM, nContextID);
         MessageSetResult(message, e_QSR_RESULT.QSR_RESULT_SUCCESS);
         PostMessage(lpBM, message);
         return e_QSR_RESULT.QSR_RESULT_SUCCESS;
@@ -132,7 +132,7 @@ internal unsafe partial class Module1
     unsafe internal static void DriverThreadProc(CbmBookmarkBase* self, string sIP, string sUserName, string sPassword, int nTimeout, uint nContextID)
     {
         var bLoggedIn = ServiceRootGet((ServiceRoot*)((nint)self + 96)).Initalize(sIP, sUserName, sPassword, nTimeout);
-        var initMessage = NewMessage(96u, s_pInitializeVtable, self, nContextID);
+        var initMessage = NewMessage((uint)sizeof(CbmMsgInitialize), s_pInitializeVtable, self, nContextID);
         MessageSetResult(initMessage, bLoggedIn ? e_QSR_RESULT.QSR_RESULT_SUCCESS : e_QSR_RESULT.QSR_RESULT_FAILURE);
         PostMessage(self, initMessage);
 
@@ -179,7 +179,7 @@ internal unsafe partial class Module1
     /// <summary>Terminate: posts a CbmMsgTerminate, whose Execute releases the resources.</summary>
     unsafe internal static e_QSR_RESULT Terminate(CbmBookmarkBase* self, uint nContextID)
     {
-        var message = NewMessage(96u, s_pTerminateVtable, self, nContextID);
+        var message = NewMessage((uint)sizeof(CbmMsgTerminate), s_pTerminateVtable, self, nContextID);
         MessageSetResult(message, e_QSR_RESULT.QSR_RESULT_SUCCESS);
         PostMessage(self, message);
         return e_QSR_RESULT.QSR_RESULT_SUCCESS;
@@ -298,10 +298,10 @@ internal unsafe partial class Module1
     unsafe internal static void ZalledorOnNewAlarm(IZalledorService* pInterface, XML_Alarm pAlarm)
     {
         var self = (CbmBookmarkBase*)((nint)pInterface - 784);
-        var message = NewMessage(1380u, s_pBookmarkVtable, self, 0u);
+        var message = NewMessage((uint)sizeof(CbmEventBookmark), s_pBookmarkVtable, self, 0u);
         var header = (s_QS_BookmarkHeader*)((nint)message + 96);
 
-        *((int*)header) = 1284;
+        *((int*)header) = sizeof(s_QS_BookmarkHeader);
         *((int*)((nint)header + 88)) = pAlarm.Color;
         *((int*)((nint)header + 92)) = (int)e_QS_AlarmType.Alarm_ExternalBookmark;
         *((int*)((nint)header + 96)) = pAlarm.AlarmID;
