@@ -1,6 +1,6 @@
 // Stand-in for the C++/CLI runtime's start-up members (the module constructor, the domain and exit
 // bookkeeping) that Module1 names and does not hold. They are in their plainest compiling form:
-// no job runs through them, and the host never calls them on this runtime.
+// the driver never runs through them, and the host never calls them on this runtime.
 using System;
 
 internal unsafe partial class Module1
